@@ -2916,6 +2916,12 @@ namespace DorvoZo.Language {
             }
         }
         
+        internal static string teklifistegi {
+            get {
+                return ResourceManager.GetString("teklifistegi", resourceCulture);
+            }
+        }
+        
         internal static string teklifkonusu {
             get {
                 return ResourceManager.GetString("teklifkonusu", resourceCulture);

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace DorvoZo.Styles
 {
-	[XamlFilePath("Resources\\Styles\\Styles.xaml")]
 	public partial class LightTheme : ResourceDictionary
 	{
 		/// <summary>

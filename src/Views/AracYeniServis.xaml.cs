@@ -1,16 +1,20 @@
-using DorvoZo.Interfaces;
 using DorvoZo.ViewModels;
 using DorvoZo.Views;
-using NativeMedia;
 using Microsoft.Maui.Controls;
 using System;
 using System.Threading.Tasks;
-using static DorvoZo.Model.rentacar;
 
 namespace DorvoZo.Views
 {
     public partial class AracYeniServis : ContentPage
     {
+        Ayarlar _Ayarlar = new Ayarlar();
+
+        public AracYeniServis()
+        {
+            InitializeComponent();
+        }
+
         #region Eventssssssssssssss
 
         private async void Okod_txtstarzkod2(object sender, FocusEventArgs e)

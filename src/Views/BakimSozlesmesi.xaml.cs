@@ -1,20 +1,103 @@
-using DorvoZo.ClassHelpers;
-using DorvoZo.ClassHelpers.ApiHelpers;
-using DorvoZo.ClassHelpers.ApiHelpers.Responses;
 using DorvoZo.Language;
-using SkiaSharp;
+using DorvoZo.ViewModels;
+using DorvoZo.Converters;
 using Button = Microsoft.Maui.Controls.Button;
 using Grid = Microsoft.Maui.Controls.Grid;
 using Image = Microsoft.Maui.Controls.Image;
 using Label = Microsoft.Maui.Controls.Label;
-
+using DorvoZo.Classes;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Graphics;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Net.Http.Json;
+using DorvoZo.Models;
+using Microsoft.Maui.Controls.Shapes;
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Storage;
+using Microsoft.Maui.Controls.PlatformConfiguration;
+using Mopups.Services;
 namespace DorvoZo.Views;
 
 public partial class BakimSozlesmesi : ContentPage
 {
+	private Label lblkodu, lblfirma, lblsozbast, lblsozbitt, lblgrupkodu, lblkapali;
+	private Entry txtkodu, txtsozbast, txtsozbitt, txtgrupkodu, txtkapali;
+	private Editor txtfirma;
+	private StackLayout txtmesaj;
+	private ListView MyListView, MyListView2;
+
+	public List<BAKIM_SOZLESMELERI> Items { get; set; } = new List<BAKIM_SOZLESMELERI>();
+	public List<BAKIM_SOZLESMELERI> Items2 { get; set; } = new List<BAKIM_SOZLESMELERI>();
+	Ayarlar _Ayarlar = new Ayarlar();
+	Connection _Connection = new Connection();
+	string mKodu = "";
+
     public BakimSozlesmesi()
 	{
 		InitializeComponent();
+		IsimleriKaydet();
+		txtkodu.Focused += MusteriSec;
+	}
+
+	/// <summary>
+	/// The customer list writes the chosen customer back by name.
+	/// </summary>
+	void IsimleriKaydet()
+	{
+		Microsoft.Maui.Controls.Internals.INameScope isimler = new Microsoft.Maui.Controls.Internals.NameScope();
+		Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, isimler);
+		isimler.RegisterName("txtkodu", txtkodu);
+		isimler.RegisterName("txtfirma", txtfirma);
+	}
+
+	async void MusteriSec(object sender, FocusEventArgs e)
+	{
+		txtkodu.Unfocus();
+		await Navigation.PushAsync(new MusteriListesi(null, null, null, null, null, null, "K", this));
+	}
+
+	protected override async void OnAppearing()
+	{
+		base.OnAppearing();
+		// Back from the customer list with another customer: list that customer's contracts.
+		if (string.IsNullOrEmpty(txtkodu.Text) || txtkodu.Text == mKodu)
+			return;
+		mKodu = txtkodu.Text;
+		await LoadItems();
+	}
+
+	/// <summary>
+	/// The customer's contracts: running ones in the first list, ended ones in the second.
+	/// </summary>
+	async Task LoadItems()
+	{
+		try
+		{
+			var sb = new System.Text.StringBuilder();
+			using (var writer = new Newtonsoft.Json.JsonTextWriter(new StringWriter(sb)))
+			{
+				writer.WriteStartObject();
+				writer.WritePropertyName("kodu");
+				writer.WriteValue(mKodu);
+				writer.WritePropertyName("firmakodu");
+				writer.WriteValue(Preferences.Get("lisans", ""));
+				writer.WriteEndObject();
+			}
+			var liste = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BAKIM_SOZLESMELERI>>(await _Connection.Conn(sb.ToString(), "contracts"));
+			Items = liste.Where(x => ((DateTime)x.SOZ_BITTAR.ToDateTime()).Date >= DateTime.Today).ToList();
+			Items2 = liste.Except(Items).ToList();
+			MyListView.ItemsSource = Items;
+			MyListView2.ItemsSource = Items2;
+			MyListView.IsVisible = Items.Count > 0;
+			MyListView2.IsVisible = Items2.Count > 0;
+			txtmesaj.IsVisible = liste.Count == 0;
+		}
+		catch (Exception ex)
+		{
+			await _Ayarlar.HataKaydet("BakimSozlesmesi-LoadItems", ex.ToString());
+		}
 	}
 
 	private void InitializeComponent()
@@ -90,7 +173,7 @@ public partial class BakimSozlesmesi : ContentPage
 					VerticalTextAlignment = TextAlignment.Center,
 					HorizontalTextAlignment = TextAlignment.Center,
 					TextColor = App.Current.RequestedTheme == AppTheme.Light ? Colors.White : Colors.Black,
-					Text = $@"{(Nullable.Compare(DateTime.Now.Date, ((DateTime)textCellFlesh.Text.ToDateTime()).Date)!=1 ? "\U0000e857" : "\U0000e879")}"
+					Text = $@"{(Nullable.Compare<DateTime>(DateTime.Now.Date, ((DateTime)textCellFlesh.Text.ToDateTime()).Date)!=1 ? "\U0000e857" : "\U0000e879")}"
 				};
 				grid.Add(bookingColorLabel, 0, 1);
 				grid.SetRowSpan(bookingColorLabel, 2);
@@ -158,7 +241,7 @@ public partial class BakimSozlesmesi : ContentPage
 					VerticalTextAlignment = TextAlignment.Center,
 					HorizontalTextAlignment = TextAlignment.Center,
 					TextColor = App.Current.RequestedTheme == AppTheme.Light ? Colors.White : Colors.Black,
-					Text = $@"{(Nullable.Compare(DateTime.Now.Date, ((DateTime)textCellFlesh.Text.ToDateTime()).Date)!=1 ? "\U0000e857" : "\U0000e879")}" //icon
+					Text = $@"{(Nullable.Compare<DateTime>(DateTime.Now.Date, ((DateTime)textCellFlesh.Text.ToDateTime()).Date)!=1 ? "\U0000e857" : "\U0000e879")}" //icon
 				};
 				grid.Add(bookingColorLabel, 0, 1);
 				grid.SetRowSpan(bookingColorLabel, 2);
@@ -308,4 +391,277 @@ public partial class BakimSozlesmesi : ContentPage
 			await Navigation.PushAsync(new BakimSozlesmesiDetayi { Title = Title, BindingContext = baksoz });
 		}
 	}
+
+    public static HttpRequestMessage RequestMessage;
+    HttpClient client;
+	public static List<BakimSozlesmesiEkleme> listSozlesmedenCikanKalemler = new List<BakimSozlesmesiEkleme>();
+    public BakimSozlesmesi(List<BakimSozlesmesiEkleme> listSozlesmedenCikanKalemler)
+    {
+        RequestMessage = new HttpRequestMessage();
+        client = new HttpClient();
+        // The list is held in a static field, so the most recently constructed page replaces it
+        // for every reader of the field.
+        BakimSozlesmesi.listSozlesmedenCikanKalemler = listSozlesmedenCikanKalemler;
+        InitializeComponent();
+        IsimleriKaydet();
+        MyListView2.ItemTemplate = KalemSablonuOlustur();
+        MyListView2.ItemsSource = listSozlesmedenCikanKalemler;
+        MyListView2.IsVisible = true;
+    }
+
+    private DataTemplate KalemSablonuOlustur()
+    {
+        // The factory runs once per created cell, so every card gets its own views; values come
+        // from bindings on each item's property names.
+        return new DataTemplate(() =>
+        {
+            var satirlar = new Grid
+            {
+                RowDefinitions =
+                {
+                    new RowDefinition(GridLength.Auto),
+                    new RowDefinition(GridLength.Auto),
+                    new RowDefinition(GridLength.Auto),
+                    new RowDefinition(GridLength.Auto),
+                    new RowDefinition(GridLength.Auto)
+                },
+                RowSpacing = 5
+            };
+            satirlar.Add(SatirIzgarasi(0, IkonEtiketi("\uF204", 0), DegerEtiketi("sisno", 1)));
+            // Marka and model share one row, so their labels take columns 0 to 3.
+            satirlar.Add(SatirIzgarasi(1, IkonEtiketi("\uE867", 0), DegerEtiketi("marka", 1), IkonEtiketi("\uE867", 2), DegerEtiketi("model", 3)));
+            satirlar.Add(SatirIzgarasi(2, IkonEtiketi("\uE06F", 0), DegerEtiketi("aciklama", 1)));
+            satirlar.Add(SatirIzgarasi(3, IkonEtiketi("\uE06F", 0), DegerEtiketi("aciklama2", 1)));
+            satirlar.Add(SatirIzgarasi(4, IkonEtiketi("\uE0C8", 0), DegerEtiketi("lokasyon", 1)));
+
+            var icerik = new Grid { Margin = new Thickness(10) };
+            // Column 1 is the star column; column 0 holds the 5-unit accent stripe.
+            Grid.SetColumn(icerik, 1);
+            icerik.Add(satirlar);
+
+            // A key missing from both dictionaries leaves this null, so the cast passes and the
+            // stripe gets no color rather than throwing.
+            var serit = new BoxView { BackgroundColor = (Color)KaynakGetir("Primary") };
+
+            var govde = new Grid
+            {
+                ColumnDefinitions =
+                {
+                    new ColumnDefinition(new GridLength(5)),
+                    new ColumnDefinition(GridLength.Star)
+                }
+            };
+            govde.Add(serit);
+            govde.Add(icerik);
+
+            // Padding is zero so the stripe meets the border edge, while the inner grid's 10
+            // margin spaces the text.
+            var cerceve = new Border
+            {
+                Style = (Style)KaynakGetir("BorderStyle"),
+                Padding = new Thickness(0),
+                Margin = new Thickness(10),
+                Content = govde
+            };
+
+            return new ViewCell { View = cerceve };
+        });
+    }
+
+    private static Grid SatirIzgarasi(int satir, params Label[] etiketler)
+    {
+        var izgara = new Grid();
+        // Labels come in icon/value pairs, so each pair adds a 20-unit icon column and a star
+        // column; four labels give four columns (20, *, 20, *).
+        for (int i = 0; i < etiketler.Length; i += 2)
+        {
+            izgara.ColumnDefinitions.Add(new ColumnDefinition(new GridLength(20)));
+            izgara.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
+        }
+        Grid.SetRow(izgara, satir);
+        foreach (var etiket in etiketler)
+            izgara.Add(etiket);
+        return izgara;
+    }
+
+    private Label DegerEtiketi(string yol, int sutun)
+    {
+        var etiket = new Label
+        {
+            VerticalOptions = LayoutOptions.Center,
+            Style = (Style)KaynakGetir("LabelKalemStyle")
+        };
+        etiket.SetBinding(Label.TextProperty, new Binding(yol));
+        Grid.SetColumn(etiket, sutun);
+        return etiket;
+    }
+
+    /// <summary>
+    /// Page resources are checked before application resources, so a page-level key shadows an
+    /// app-wide one; a key found in neither gives null.
+    /// </summary>
+    private object KaynakGetir(string anahtar)
+    {
+        if (Resources != null && Resources.TryGetValue(anahtar, out object deger))
+            return deger;
+        var uygulama = Microsoft.Maui.Controls.Application.Current;
+        if (uygulama != null && uygulama.Resources.TryGetValue(anahtar, out deger))
+            return deger;
+        return null;
+    }
+
+    /// <summary>
+    /// Each read builds a new template, and the template calls CihazHucresiOlustur once per cell,
+    /// so every cell gets its own controls; views cannot be shared between cells.
+    /// </summary>
+    private DataTemplate CihazSablonu => new DataTemplate(CihazHucresiOlustur);
+
+    private ViewCell CihazHucresiOlustur()
+    {
+        var kenarlik = new Border
+        {
+            Style = KaynakBul("BorderStyle") as Style,
+            Padding = new Thickness(0),
+            Margin = new Thickness(10)
+        };
+
+        var disGrid = new Grid
+        {
+            ColumnDefinitions =
+            {
+                new ColumnDefinition(new GridLength(5)),
+                new ColumnDefinition(GridLength.Star)
+            }
+        };
+
+        // The BoxView fills column 0, which is a fixed 5 units wide, drawing a colored strip along
+        // the left edge of the card.
+        var serit = new BoxView
+        {
+            BackgroundColor = KaynakBul("Primary") as Color
+        };
+        disGrid.Children.Add(serit);
+
+        var icerikGrid = new Grid
+        {
+            Margin = new Thickness(10)
+        };
+        // Column 1 is the star column, so the content takes whatever width the 5-unit strip
+        // leaves.
+        Grid.SetColumn(icerikGrid, 1);
+
+        var satirlar = new Grid
+        {
+            RowSpacing = 5,
+            RowDefinitions =
+            {
+                new RowDefinition(GridLength.Auto),
+                new RowDefinition(GridLength.Auto),
+                new RowDefinition(GridLength.Auto),
+                new RowDefinition(GridLength.Auto)
+            }
+        };
+
+        var seriNoSatiri = IkiSutunluGrid(0);
+        seriNoSatiri.Children.Add(IkonEtiketi("\uF204", 0));
+        seriNoSatiri.Children.Add(BagliEtiket("sisno", 1));
+        satirlar.Children.Add(seriNoSatiri);
+
+        // Two fixed 20-unit icon columns plus two star columns split the leftover width evenly
+        // between brand and model. On a card 300 units wide inside, each text column gets (300 -
+        // 40) / 2 = 130.
+        var markaModelSatiri = new Grid
+        {
+            ColumnDefinitions =
+            {
+                new ColumnDefinition(new GridLength(20)),
+                new ColumnDefinition(GridLength.Star),
+                new ColumnDefinition(new GridLength(20)),
+                new ColumnDefinition(GridLength.Star)
+            }
+        };
+        Grid.SetRow(markaModelSatiri, 1);
+        markaModelSatiri.Children.Add(IkonEtiketi("\uE867", 0));
+        markaModelSatiri.Children.Add(BagliEtiket("marka", 1));
+        markaModelSatiri.Children.Add(IkonEtiketi("\uE867", 2));
+        markaModelSatiri.Children.Add(BagliEtiket("model", 3));
+        satirlar.Children.Add(markaModelSatiri);
+
+        var aciklamaSatiri = IkiSutunluGrid(2);
+        aciklamaSatiri.Children.Add(IkonEtiketi("\uE06F", 0));
+        aciklamaSatiri.Children.Add(BagliEtiket("aciklama", 1));
+        satirlar.Children.Add(aciklamaSatiri);
+
+        var aciklama2Satiri = IkiSutunluGrid(3);
+        aciklama2Satiri.Children.Add(IkonEtiketi("\uE06F", 0));
+        aciklama2Satiri.Children.Add(BagliEtiket("aciklama2", 1));
+        satirlar.Children.Add(aciklama2Satiri);
+
+        icerikGrid.Children.Add(satirlar);
+        disGrid.Children.Add(icerikGrid);
+        kenarlik.Content = disGrid;
+
+        return new ViewCell { View = kenarlik };
+    }
+
+    private static Grid IkiSutunluGrid(int satir)
+    {
+        var grid = new Grid
+        {
+            ColumnDefinitions =
+            {
+                new ColumnDefinition(new GridLength(20)),
+                new ColumnDefinition(GridLength.Star)
+            }
+        };
+        Grid.SetRow(grid, satir);
+        return grid;
+    }
+
+    private Label IkonEtiketi(string ikon, int sutun)
+    {
+        var etiket = new Label
+        {
+            Text = ikon,
+            FontFamily = "MaterialIcons",
+            VerticalOptions = LayoutOptions.Center,
+            Style = KaynakBul("LabelKalemStyle") as Style
+        };
+        Grid.SetColumn(etiket, sutun);
+        return etiket;
+    }
+
+    /// <summary>
+    /// The binding path is resolved against the cell's BindingContext, which is the list item, so
+    /// each path has to match a property name on that item.
+    /// </summary>
+    private Label BagliEtiket(string yol, int sutun)
+    {
+        var etiket = new Label
+        {
+            VerticalOptions = LayoutOptions.Center,
+            Style = KaynakBul("LabelKalemStyle") as Style
+        };
+        // Without an explicit source the binding follows the inherited BindingContext, so it picks
+        // up each item as the cell is reused.
+        etiket.SetBinding(Label.TextProperty, yol);
+        Grid.SetColumn(etiket, sutun);
+        return etiket;
+    }
+
+    /// <summary>
+    /// Looks a key up in the page's own resources first, then in the application's, so a page-level
+    /// entry overrides an app-wide one. Returns null when neither has the key or there is no
+    /// current application; callers cast with "as", so a missing style or color leaves that
+    /// property unset instead of throwing.
+    /// </summary>
+    private object KaynakBul(string anahtar)
+    {
+        if (Resources != null && Resources.TryGetValue(anahtar, out var deger))
+            return deger;
+        var uygulama = Microsoft.Maui.Controls.Application.Current;
+        if (uygulama != null && uygulama.Resources.TryGetValue(anahtar, out deger))
+            return deger;
+        return null;
+    }
 }

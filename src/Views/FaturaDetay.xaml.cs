@@ -1,9 +1,7 @@
-using System.Web;
-using DorvoZo.DataModel;
-using DorvoZo.ViewModel;
-using Mopups.Pages;
 using Mopups.Services;
 using Newtonsoft.Json;
+using System.Text;
+using DorvoZo.ViewModels;
 
 namespace DorvoZo.Views;
 
@@ -13,5 +11,44 @@ public partial class FaturaDetay : ContentPage
 	{
 		// Builds the XAML page and list template; call it before touching any element.
 		InitializeComponent();
+	}
+
+	Ayarlar _Ayarlar = new Ayarlar();
+	Connection _Connection = new Connection();
+
+	/// <summary>
+	/// Shows the lines of the invoice fisno.
+	/// </summary>
+	public FaturaDetay(string fisno) : this()
+	{
+		MainThread.BeginInvokeOnMainThread(async () =>
+		{
+			try
+			{
+				StringBuilder sb = new StringBuilder();
+				using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
+				{
+					writer.WriteStartObject();
+					writer.WritePropertyName("fisno");
+					writer.WriteValue(fisno ?? "");
+					writer.WritePropertyName("firmakodu");
+					writer.WriteValue(Preferences.Get("lisans", ""));
+					writer.WriteEndObject();
+				}
+				var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(sb.ToString(), "invoice"));
+				MyListView.ItemsSource = belge.kalemler;
+			}
+			catch (Exception ex)
+			{
+				await _Ayarlar.HataKaydet("FaturaDetay", ex.ToString());
+			}
+		});
+	}
+
+	async void UrunDetay(object sender, EventArgs e)
+	{
+		var stokkod = ((MenuItem)sender).CommandParameter?.ToString();
+		if (!string.IsNullOrEmpty(stokkod))
+			await Navigation.PushAsync(new StokDetay(stokkod));
 	}
 }

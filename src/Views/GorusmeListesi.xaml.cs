@@ -1,23 +1,266 @@
-using DorvoZo.Base;
+using System.Text;
 using DorvoZo.Converters;
 using DorvoZo.Language;
 using DorvoZo.Models;
 using DorvoZo.ViewModels;
-using DorvoZo.WebApi;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.ApplicationModel;
-using WebApi.Models;
-using WebApi;
 using Microsoft.Maui.Layouts;
 using Microsoft.Maui.Controls.Shapes;
+using Newtonsoft.Json;
 
 namespace DorvoZo.Views
 {
     public partial class GorusmeListesi : ContentPage
     {
+        private ToolbarItem IkonFiltre;
+        private SearchBar txtAra;
+        private Label txtekipbaslik;
+        private StackLayout txtmesaj;
+        private ListView MyListView;
+        private Button btnyeni;
+
+        public List<Gorusmeler> Items { get; set; }
+        Ayarlar _Ayarlar = new Ayarlar();
+        Connection _Connection = new Connection();
+        int bas;
+        int son;
+        Page page;
+        string mKodu, mFirma, mSehir, mIlce, mSemt, mAdres, mEkipno, mDurum;
+
+        /// <summary>
+        /// Lists the activities that match the filters; ekipno narrows them to one team and durum
+        /// is sent as given ("Close" from the team list).
+        /// </summary>
+        public GorusmeListesi(string kodu, string firma, string sehir, string ilce, string semt, string adres, string ekipno, string durum, Page sayfa)
+        {
+            InitializeComponent();
+            page = sayfa;
+            bas = 1;
+            son = 50;
+            mKodu = kodu ?? "";
+            mFirma = firma ?? "";
+            mSehir = sehir ?? "";
+            mIlce = ilce ?? "";
+            mSemt = semt ?? "";
+            mAdres = adres ?? "";
+            mEkipno = ekipno ?? "";
+            mDurum = durum ?? "";
+            Items = new List<Gorusmeler>();
+
+            MainThread.BeginInvokeOnMainThread(async () =>
+            {
+                await Task.Delay(50);
+                await LoadItems();
+            });
+
+            MyListView.RefreshCommand = new Command(async () =>
+            {
+                await Task.Delay(1000);
+                bas = 1;
+                son = 50;
+                Items.Clear();
+                await LoadItems();
+                MyListView.IsRefreshing = false;
+            });
+        }
+
+        protected override async void OnAppearing()
+        {
+            // "gorusmefiltre" is written by the filter screen and applied once.
+            string filtre = Preferences.Get("gorusmefiltre", "");
+            if (string.IsNullOrEmpty(filtre))
+                return;
+            Preferences.Set("gorusmefiltre", "");
+            try
+            {
+                string[] list = JsonConvert.DeserializeObject<string[]>(filtre);
+                mKodu = "";
+                mFirma = "";
+                mSehir = list[0] ?? "";
+                mIlce = list[1] ?? "";
+                mSemt = list[2] ?? "";
+                mAdres = list[3] ?? "";
+                bas = 1;
+                son = 50;
+                Items.Clear();
+                await LoadItems();
+            }
+            catch (Exception ex)
+            {
+                await _Ayarlar.HataKaydet("GorusmeListesi-OnAppearing", ex.ToString());
+            }
+        }
+
+        async Task LoadItems()
+        {
+            try
+            {
+                StringBuilder sb = new StringBuilder();
+                using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
+                {
+                    writer.Formatting = Formatting.Indented;
+                    writer.WriteStartObject();
+                    writer.WritePropertyName("bas");
+                    writer.WriteValue(bas);
+                    writer.WritePropertyName("son");
+                    writer.WriteValue(son);
+                    writer.WritePropertyName("kodu");
+                    writer.WriteValue(mKodu);
+                    writer.WritePropertyName("firma");
+                    writer.WriteValue(mFirma);
+                    writer.WritePropertyName("sehir");
+                    writer.WriteValue(mSehir);
+                    writer.WritePropertyName("ilce");
+                    writer.WriteValue(mIlce);
+                    writer.WritePropertyName("semt");
+                    writer.WriteValue(mSemt);
+                    writer.WritePropertyName("adres");
+                    writer.WriteValue(mAdres);
+                    writer.WritePropertyName("ekipno");
+                    writer.WriteValue(mEkipno);
+                    writer.WritePropertyName("durum");
+                    writer.WriteValue(mDurum);
+                    writer.WritePropertyName("kno");
+                    writer.WriteValue(Preferences.Get("KNO", ""));
+                    writer.WritePropertyName("firmakodu");
+                    writer.WriteValue(Preferences.Get("lisans", ""));
+                    writer.WriteEndObject();
+                }
+                var liste = JsonConvert.DeserializeObject<List<Gorusmeler>>(await _Connection.Conn(sb.ToString(), "activities"));
+                Items.AddRange(liste);
+                txtmesaj.IsVisible = Items.Count == 0;
+                MyListView.ItemsSource = null;
+                MyListView.ItemsSource = Items;
+            }
+            catch (Exception ex)
+            {
+                await _Ayarlar.HataKaydet("GorusmeListesi-LoadItems", ex.ToString());
+            }
+        }
+
+        void Handle_ItemAppearing(object sender, ItemVisibilityEventArgs e)
+        {
+            // A short page means there is nothing more to fetch.
+            if (son > Items.Count)
+                return;
+            if (e.Item == Items[Items.Count - 1])
+            {
+                MainThread.BeginInvokeOnMainThread(async () =>
+                {
+                    bas += 50;
+                    son += 50;
+                    await LoadItems();
+                });
+            }
+        }
+
+        /// <summary>
+        /// A tap opens the team list in its reassign mode for the tapped activity.
+        /// </summary>
+        async void Handle_ItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            ((ListView)sender).SelectedItem = null;
+            if (e.Item is Gorusmeler gorusme)
+                await Navigation.PushAsync(new GorusmeEkipListesi(this, gorusme.gorusno));
+        }
+
+        async void Gorusme_Ara(object sender, EventArgs e)
+        {
+            bas = 1;
+            son = 50;
+            mFirma = txtAra.Text ?? "";
+            Items.Clear();
+            await LoadItems();
+            txtAra.Unfocus();
+        }
+
+        async void Gorusme_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            // Only an emptied search reloads; typed text waits for the search button.
+            if (string.IsNullOrEmpty(txtAra.Text))
+                Gorusme_Ara(sender, e);
+        }
+
+        async void GorusmeFiltre(object sender, EventArgs e)
+        {
+            await Navigation.PushAsync(new Filtre("gorusme"));
+        }
+
+        async void YeniGorusme(object sender, EventArgs e)
+        {
+            await Navigation.PushAsync(new GorusmeDetay(null));
+        }
+
+        /// <summary>
+        /// The activity card: status strip, number and status, customer, date, the people met,
+        /// project, opportunity and detail; empty lines are hidden.
+        /// </summary>
+        private ViewCell LoadDataTemplate()
+        {
+            var nullConverter = (IValueConverter)Resources["NullConverterKey"];
+            var islahRenk = (IValueConverter)Resources["ListServisIslahColorKey"];
+
+            Grid Satir(string yol, string ikon, LayoutOptions ikonDikey, bool kalin = false)
+            {
+                var grid = new Grid { ColumnDefinitions = { new ColumnDefinition(new GridLength(20)), new ColumnDefinition(GridLength.Star) } };
+                grid.SetBinding(VisualElement.IsVisibleProperty, new Binding(yol, converter: nullConverter));
+                grid.Add(new Label { Text = ikon, FontFamily = "MaterialIcons", HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = ikonDikey, Style = GetStyle("LabelKalemStyle") });
+                var deger = new Label { Style = GetStyle("LabelKalemStyle") };
+                if (kalin)
+                    deger.FontAttributes = FontAttributes.Bold;
+                deger.SetBinding(Label.TextProperty, yol);
+                grid.Add(deger, 1, 0);
+                return grid;
+            }
+
+            var baslik = new Grid { ColumnDefinitions = { new ColumnDefinition(new GridLength(20)), new ColumnDefinition(GridLength.Star), new ColumnDefinition(GridLength.Star) } };
+            baslik.Add(new Label { Text = "\uE0DA", FontFamily = "MaterialIcons", HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, Style = GetStyle("LabelKalemStyle") });
+            var gorusno = new Label { Style = GetStyle("LabelKalemStyle") };
+            gorusno.SetBinding(Label.TextProperty, "gorusno");
+            baslik.Add(gorusno, 1, 0);
+            var durumEtiketi = new Label { Style = GetStyle("ListLabelStyle") };
+            durumEtiketi.SetBinding(Label.TextProperty, "Islahacik");
+            var durum = new Border { Style = GetStyle("BorderStyle"), Padding = new Thickness(1), HorizontalOptions = LayoutOptions.End, Margin = new Thickness(0, 0, 5, 0), Content = durumEtiketi };
+            durum.SetBinding(VisualElement.BackgroundColorProperty, new Binding("islah", converter: islahRenk));
+            baslik.Add(durum, 2, 0);
+
+            var kodu = new Grid { ColumnDefinitions = { new ColumnDefinition(new GridLength(20)), new ColumnDefinition(GridLength.Star) } };
+            kodu.Add(new Label { Text = "\uE0AF", FontFamily = "MaterialIcons", HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, Style = GetStyle("LabelKalemStyle") });
+            var koduEtiketi = new Label { FontFamily = "OpenSansSemibold", Style = GetStyle("LabelKalemStyle") };
+            koduEtiketi.SetBinding(Label.TextProperty, "kodu");
+            kodu.Add(koduEtiketi, 1, 0);
+
+            var serit = new BoxView();
+            serit.SetBinding(VisualElement.BackgroundColorProperty, new Binding("islah", converter: islahRenk));
+            var icerik = new Grid { Margin = new Thickness(5) };
+            icerik.Add(new StackLayout
+            {
+                Children =
+                {
+                    baslik,
+                    kodu,
+                    Satir("firma", "\uE0AF", LayoutOptions.CenterAndExpand, true),
+                    Satir("tarih", "\uEBCC", LayoutOptions.Start),
+                    Satir("gorusen", "\uE0D0", LayoutOptions.CenterAndExpand),
+                    Satir("gorusulen", "\uE0D0", LayoutOptions.Start),
+                    Satir("xprjkod", "\uE73A", LayoutOptions.Start),
+                    Satir("xfirsatadi", "\uE73A", LayoutOptions.Start),
+                    Satir("gorusdetay", "\uE06F", LayoutOptions.CenterAndExpand)
+                }
+            });
+            Grid.SetColumn(icerik, 1);
+            var govde = new Grid { ColumnDefinitions = { new ColumnDefinition(new GridLength(5)), new ColumnDefinition(GridLength.Star) } };
+            govde.Add(serit);
+            govde.Add(icerik);
+            return new ViewCell
+            {
+                View = new StackLayout { Children = { new Border { Style = GetStyle("BorderStyle"), Padding = new Thickness(0), Margin = new Thickness(5), Content = govde } } }
+            };
+        }
         /// <summary>
         /// Builds the page in code; the new-record button shares grid row 0 with the list stack so
         /// it floats over it.

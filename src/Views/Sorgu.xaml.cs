@@ -141,7 +141,7 @@ public partial class Sorgu : ContentPage
         else if (msorgutipi == "bakiye")
         {
             // The date is sent as text in dd.MM.yyyy form, e.g. 05.03.2024.
-            await Navigation.PushAsync(new BakiyeListesi(txtraportarih.Date.ToString("dd.MM.yyyy"),txtbakiyeturu.SelectedItem.ToString(), txtbakiyesiz.SelectedItem.ToString()));
+            await Navigation.PushAsync(new BakiyeListesi(txtraportarih.Date?.ToString("dd.MM.yyyy"),txtbakiyeturu.SelectedItem.ToString(), txtbakiyesiz.SelectedItem.ToString()));
         }
     }
     Ayarlar _Ayarlar = new Ayarlar();

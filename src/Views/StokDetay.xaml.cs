@@ -1,9 +1,165 @@
+using System.Globalization;
+using System.Text;
+using DorvoZo.Converters;
 using DorvoZo.Language;
+using DorvoZo.ViewModels;
+using Microsoft.Maui.Controls.Internals;
+using Newtonsoft.Json;
 
 namespace DorvoZo.Views
 {
     public partial class StokDetay : ContentPage
     {
+        private ToolbarItem btnbakiyeliste, btnkaydet;
+        private Image txtstokresim;
+        private Label lblstokkod, lblstokadi, lblstokadi2, lblbirim, lblsgrup1, lblkrtstok, lblkdv, lblrafkodu, lblgirfiyat, lbldovkod, lblsatfiyat, lbldovkod2, lblaciklama, lblb001;
+        private Entry txtstokkod, txtstokadi, txtstokadi2, txtbirim, txtsgrup1, txtkrtstok, txtkdv, txtrafkodu, txtgirfiyat, txtdovkod, txtsatfiyat, txtdovkod2;
+        private Grid grdalisfiyat, grdsatisfiyat;
+        private Editor edtb012, edtaciklama, edtb001;
+
+        Ayarlar _Ayarlar = new Ayarlar();
+        Connection _Connection = new Connection();
+        string mstokkod;
+
+        /// <summary>
+        /// Shows the stock card stokkod; prices only unless the "stokfiyat" preference is H.
+        /// </summary>
+        public StokDetay(string stokkod)
+        {
+            InitializeComponent();
+            mstokkod = stokkod ?? "";
+            INameScope isimler = new NameScope();
+            NameScope.SetNameScope(this, isimler);
+            isimler.RegisterName("txtbirim", txtbirim);
+            isimler.RegisterName("txtsgrup1", txtsgrup1);
+            isimler.RegisterName("txtdovkod", txtdovkod);
+            isimler.RegisterName("txtdovkod2", txtdovkod2);
+            bool fiyatlar = Preferences.Get("stokfiyat", "") != "H";
+            grdalisfiyat.IsVisible = fiyatlar;
+            grdsatisfiyat.IsVisible = fiyatlar;
+            MainThread.BeginInvokeOnMainThread(async () => await LoadItems());
+        }
+
+        async Task LoadItems()
+        {
+            try
+            {
+                StringBuilder sb = new StringBuilder();
+                using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
+                {
+                    writer.WriteStartObject();
+                    writer.WritePropertyName("stokkod");
+                    writer.WriteValue(mstokkod);
+                    writer.WritePropertyName("firmakodu");
+                    writer.WriteValue(Preferences.Get("lisans", ""));
+                    writer.WriteEndObject();
+                }
+                var stok = JsonConvert.DeserializeObject<List<StokKart>>(await _Connection.Conn(sb.ToString(), "stock")).FirstOrDefault();
+                if (stok == null)
+                    return;
+                txtstokkod.Text = stok.stokkod;
+                txtstokadi.Text = stok.stokadi;
+                txtstokadi2.Text = stok.stokadi2;
+                txtbirim.Text = stok.birim;
+                txtsgrup1.Text = stok.sgrup1;
+                txtkrtstok.Text = stok.krtstok;
+                txtkdv.Text = stok.kdv;
+                txtrafkodu.Text = stok.rafkodu;
+                txtgirfiyat.Text = stok.girfiyat;
+                txtdovkod.Text = stok.dovkod;
+                txtsatfiyat.Text = stok.satfiyat;
+                txtdovkod2.Text = stok.dovkod2;
+                edtaciklama.Text = stok.aciklama;
+                edtb001.Text = stok.b001;
+                edtb012.Text = stok.b012;
+                if (!string.IsNullOrEmpty(stok.resim))
+                    txtstokresim.Source = (ImageSource)new ConverterBase64ImageSource().Convert(stok.resim, typeof(ImageSource), null, CultureInfo.CurrentCulture);
+            }
+            catch (Exception ex)
+            {
+                await _Ayarlar.HataKaydet("StokDetay-LoadItems", ex.ToString());
+            }
+        }
+
+        async void Kaydet(object sender, EventArgs e)
+        {
+            if (await _Ayarlar.RequiredField(txtstokkod.Text, lblstokkod.Text))
+                return;
+            try
+            {
+                var stok = new StokKart
+                {
+                    stokkod = txtstokkod.Text,
+                    stokadi = txtstokadi.Text ?? "",
+                    stokadi2 = txtstokadi2.Text ?? "",
+                    birim = txtbirim.Text ?? "",
+                    sgrup1 = txtsgrup1.Text ?? "",
+                    krtstok = txtkrtstok.Text ?? "",
+                    kdv = txtkdv.Text ?? "",
+                    rafkodu = txtrafkodu.Text ?? "",
+                    girfiyat = txtgirfiyat.Text ?? "",
+                    dovkod = txtdovkod.Text ?? "",
+                    satfiyat = txtsatfiyat.Text ?? "",
+                    dovkod2 = txtdovkod2.Text ?? "",
+                    aciklama = edtaciklama.Text ?? "",
+                    b001 = edtb001.Text ?? "",
+                    b012 = edtb012.Text ?? ""
+                };
+                var istek = Newtonsoft.Json.Linq.JObject.FromObject(stok);
+                istek.Remove("resim");
+                istek["firmakodu"] = Preferences.Get("lisans", "");
+                string sonuc = await _Connection.Conn(istek.ToString(), "savestock");
+                if (sonuc == "OK")
+                {
+                    mstokkod = stok.stokkod;
+                    await _Ayarlar.ToastMessage(AppResources.kayitbasarili);
+                }
+                else
+                    await _Ayarlar.ToastMessage(AppResources.kayitbasarisiz);
+            }
+            catch (Exception ex)
+            {
+                await _Ayarlar.HataKaydet("StokDetay-Kaydet", ex.ToString());
+            }
+        }
+
+        async void Birim_Click(object sender, FocusEventArgs e)
+        {
+            txtbirim.Unfocus();
+            await Navigation.PushAsync(new OzelkodListe("BIRIM", "txtbirim", "", this));
+        }
+
+        async void Sgrup1_Click(object sender, FocusEventArgs e)
+        {
+            txtsgrup1.Unfocus();
+            await Navigation.PushAsync(new OzelkodListe("SGRUP1", "txtsgrup1", "", this));
+        }
+
+        async void DovkodSec(object sender, FocusEventArgs e)
+        {
+            txtdovkod.Unfocus();
+            await Navigation.PushAsync(new OzelkodListe("DOVKOD", "txtdovkod", "", this));
+        }
+
+        async void Dovkod2Sec(object sender, FocusEventArgs e)
+        {
+            txtdovkod2.Unfocus();
+            await Navigation.PushAsync(new OzelkodListe("DOVKOD", "txtdovkod2", "", this));
+        }
+
+        /// <summary>
+        /// Offers the stock's movements, its warehouse balances and adding a barcode.
+        /// </summary>
+        async void Islemler(object sender, EventArgs e)
+        {
+            string secim = await DisplayActionSheet(AppResources.islemler, AppResources.iptal, null, AppResources.stokekstre, AppResources.depobakiye, AppResources.barkod);
+            if (secim == AppResources.stokekstre)
+                await Navigation.PushAsync(new StokEkstre(mstokkod, "", "", ""));
+            else if (secim == AppResources.depobakiye)
+                await Navigation.PushAsync(new StokDepoListesi(mstokkod, ""));
+            else if (secim == AppResources.barkod)
+                await Navigation.PushAsync(new StokBarkodEkle(mstokkod, txtbirim.Text));
+        }
         /// <summary>
         /// Builds the page in code; hidden price grids stay collapsed until shown.
         /// </summary>
