@@ -27,13 +27,14 @@ public partial class TeklifDetay : ContentPage
         {
             try
             {
-                var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(Ayarlar.Istek("fisno", mfisno), "quote"));
+                string cevap = await _Connection.Conn(Ayarlar.Istek("fisno", mfisno), "quote");
+                var belge = JsonConvert.DeserializeObject<Belge>(cevap);
                 var baslik = belge.baslik ?? new FaturaDetails();
                 txtkodu.Text = baslik.kodu;
                 txtfirma.Text = baslik.firma;
                 txttarih.Text = baslik.tarih;
                 txtevrakno.Text = baslik.evrakno;
-                txtteklifkonu.Text = baslik.sevkyeri;
+                txtteklifkonu.Text = (string)Newtonsoft.Json.Linq.JObject.Parse(cevap)["baslik"]?["teklifkonu"];
                 txtaciklama.Text = baslik.aciklama;
                 lblgentop.Text = AppResources.geneltoplam + " : " + baslik.gentop + " " + baslik.dovkod;
                 BindableLayout.SetItemsSource(lstkalemler, belge.kalemler);
