@@ -1,0 +1,180 @@
+// Stand-in for the phone platform: fills MAUI's platform services the way a platform does
+// (through MAUI's own hooks), runs a single-threaded main loop, and opens the app's window.
+// It draws nothing; Ekran.cs shows the top page as text.
+using System.Collections.Concurrent;
+using System.Globalization;
+using System.Reflection;
+using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Dispatching;
+
+namespace DorvoZo.Host;
+
+/// <summary>The main thread: a queue of work run one item at a time.</summary>
+public sealed class AnaDongu : SynchronizationContext
+{
+    readonly BlockingCollection<(SendOrPostCallback Is, object Durum)> kuyruk = new();
+    public int ThreadId { get; } = Environment.CurrentManagedThreadId;
+    public Action<Exception> HataBildir { get; set; } = ex => Console.WriteLine("HATA: " + ex);
+
+    public override void Post(SendOrPostCallback d, object state) => kuyruk.Add((d, state));
+
+    public override void Send(SendOrPostCallback d, object state)
+    {
+        if (Environment.CurrentManagedThreadId == ThreadId)
+            d(state);
+        else
+        {
+            using var bitti = new ManualResetEventSlim();
+            Post(_ => { try { d(state); } finally { bitti.Set(); } }, null);
+            bitti.Wait();
+        }
+    }
+
+    /// <summary>Runs queued work until none has come for the given time.</summary>
+    public void BosaKadar(TimeSpan bosluk)
+    {
+        while (kuyruk.TryTake(out var is_, bosluk))
+        {
+            try { is_.Is(is_.Durum); }
+            catch (Exception ex) { HataBildir(ex); }
+        }
+    }
+}
+
+class Dagitici : IDispatcher, IDispatcherProvider
+{
+    readonly AnaDongu dongu;
+    public Dagitici(AnaDongu dongu) => this.dongu = dongu;
+    public bool IsDispatchRequired => Environment.CurrentManagedThreadId != dongu.ThreadId;
+    public bool Dispatch(Action action) { dongu.Post(_ => action(), null); return true; }
+    public bool DispatchDelayed(TimeSpan delay, Action action)
+    {
+        Task.Delay(delay).ContinueWith(_ => Dispatch(action));
+        return true;
+    }
+    public IDispatcherTimer CreateTimer() => new Zamanlayici(this);
+    public IDispatcher GetForCurrentThread() => this;
+
+    class Zamanlayici : IDispatcherTimer
+    {
+        readonly Dagitici dagitici;
+        Timer timer;
+        public Zamanlayici(Dagitici dagitici) => this.dagitici = dagitici;
+        public TimeSpan Interval { get; set; }
+        public bool IsRepeating { get; set; } = true;
+        public bool IsRunning => timer != null;
+        public event EventHandler Tick;
+        public void Start()
+        {
+            Stop();
+            timer = new Timer(_ => dagitici.Dispatch(() =>
+            {
+                if (!IsRepeating) Stop();
+                Tick?.Invoke(this, EventArgs.Empty);
+            }), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+        }
+        public void Stop() { timer?.Dispose(); timer = null; }
+    }
+}
+
+/// <summary>Preferences kept in a JSON file, as a phone keeps them.</summary>
+class DosyaTercihleri : IPreferences
+{
+    readonly string yol;
+    readonly Dictionary<string, string> degerler;
+    public DosyaTercihleri(string yol)
+    {
+        this.yol = yol;
+        degerler = File.Exists(yol) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(yol)) : new();
+    }
+    void Yaz() => File.WriteAllText(yol, JsonSerializer.Serialize(degerler, new JsonSerializerOptions { WriteIndented = true }));
+    string Anahtar(string key, string sharedName) => sharedName == null ? key : sharedName + "." + key;
+    public bool ContainsKey(string key, string sharedName = null) => degerler.ContainsKey(Anahtar(key, sharedName));
+    public void Remove(string key, string sharedName = null) { degerler.Remove(Anahtar(key, sharedName)); Yaz(); }
+    public void Clear(string sharedName = null) { degerler.Clear(); Yaz(); }
+    public void Set<T>(string key, T value, string sharedName = null)
+    {
+        degerler[Anahtar(key, sharedName)] = Convert.ToString(value, CultureInfo.InvariantCulture);
+        Yaz();
+    }
+    public T Get<T>(string key, T defaultValue, string sharedName = null) =>
+        degerler.TryGetValue(Anahtar(key, sharedName), out var d) ? (T)Convert.ChangeType(d, typeof(T), CultureInfo.InvariantCulture) : defaultValue;
+}
+
+class Dosyalar : IFileSystem
+{
+    public Dosyalar(string klasor) { AppDataDirectory = klasor; CacheDirectory = Path.Combine(klasor, "cache"); Directory.CreateDirectory(CacheDirectory); }
+    public string CacheDirectory { get; }
+    public string AppDataDirectory { get; }
+    public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
+    public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+}
+
+/// <summary>The dialer and the mail app only say what they would do.</summary>
+class Cevirici : IPhoneDialer, IEmail
+{
+    public static readonly List<string> Kayit = new();
+    public bool IsSupported => true;
+    public bool IsComposeSupported => true;
+    public void Open(string number) => Yaz("ARANIYOR: " + number);
+    public Task ComposeAsync(EmailMessage message) { Yaz("E-POSTA: " + string.Join(", ", message?.To ?? new List<string>())); return Task.CompletedTask; }
+    public Task ComposeAsync(string subject, string body, params string[] to) => ComposeAsync(new EmailMessage(subject, body, to));
+    static void Yaz(string metin) { Kayit.Add(metin); Console.WriteLine(metin); }
+}
+
+class YaziBoyutlari : IFontNamedSizeService
+{
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10, NamedSize.Small => 12, NamedSize.Medium => 16, NamedSize.Large => 20, _ => 14
+    };
+}
+
+public static class Telefon
+{
+    public static AnaDongu Dongu { get; private set; }
+    public static Window Pencere { get; private set; }
+
+    /// <summary>
+    /// Installs the platform services: main loop and dispatcher, preferences in prefsYolu, the app
+    /// data folder, dialer, e-mail and named font sizes; the phone's language is Turkish.
+    /// </summary>
+    public static void Kur(string tercihYolu, string veriKlasoru)
+    {
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("tr-TR");
+        CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("tr-TR");
+        Dongu = new AnaDongu();
+        SynchronizationContext.SetSynchronizationContext(Dongu);
+        DispatcherProvider.SetCurrent(new Dagitici(Dongu));
+        Directory.CreateDirectory(veriKlasoru);
+        Ayarla(typeof(Preferences), new DosyaTercihleri(tercihYolu));
+        Ayarla(typeof(FileSystem), new Dosyalar(veriKlasoru));
+        var cevirici = new Cevirici();
+        Ayarla(typeof(PhoneDialer), cevirici);
+        Ayarla(typeof(Email), cevirici);
+        DependencyService.Register<IFontNamedSizeService, YaziBoyutlari>();
+    }
+
+    /// <summary>Fills an Essentials service through its internal SetDefault or SetCurrent.</summary>
+    static void Ayarla(Type tip, object uygulama)
+    {
+        var yontem = tip.GetMethod("SetDefault", BindingFlags.NonPublic | BindingFlags.Static) ?? tip.GetMethod("SetCurrent", BindingFlags.NonPublic | BindingFlags.Static);
+        yontem.Invoke(null, new[] { uygulama });
+    }
+
+    /// <summary>Builds the app with MauiProgram, opens its window and runs until it is idle.</summary>
+    public static Window Baslat()
+    {
+        var mauiApp = MauiProgram.CreateMauiApp();
+        var app = (IApplication)mauiApp.Services.GetRequiredService<IApplication>();
+        var baglam = new MauiContext(mauiApp.Services);
+        Pencere = (Window)app.CreateWindow(new ActivationState(baglam));
+        Bekle();
+        return Pencere;
+    }
+
+    /// <summary>Runs queued work until the app has been idle for about 1.5 s.</summary>
+    public static void Bekle(double saniye = 1.5) => Dongu.BosaKadar(TimeSpan.FromSeconds(saniye));
+}
