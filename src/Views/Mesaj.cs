@@ -15,6 +15,7 @@ namespace DorvoZo.Views
             var renk = tip == "Ok" ? Colors.Green : tip == "Warning" ? Colors.OrangeRed : Colors.RoyalBlue;
             var kapat = new Button { Text = AppResources.tamam, Style = (Style)Application.Current.Resources["ButtonStyle"] };
             kapat.Clicked += async (s, e) => await MopupService.Instance.PopAsync();
+            Title = baslik;
             BackgroundColor = Color.FromRgba(0, 0, 0, 0.4);
             Content = new Border
             {

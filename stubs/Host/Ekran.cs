@@ -17,8 +17,9 @@ public class Ekran
 
     public Ekran(TextWriter cikis) => this.cikis = cikis;
 
-    static readonly BindablePropertyKey OdakAnahtari = (BindablePropertyKey)typeof(VisualElement)
-        .GetField("IsFocusedPropertyKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    static readonly BindablePropertyKey OdakAnahtari = VisualElement.IsFocusedPropertyKey;
+
+    public record DiyalogDugmesi(string Metin);
 
     /// <summary>The page on top: the last modal page, else the navigation stack's top.</summary>
     public static Page UstSayfa
@@ -72,6 +73,7 @@ public class Ekran
     {
         switch (oge)
         {
+            case DiyalogDugmesi d: Telefon.DiyalogKapat(d.Metin); break;
             case ToolbarItem t: ((IMenuItemController)t).Activate(); break;
             case MenuItem m: ((IMenuItemController)m).Activate(); break;
             case Button b: b.SendClicked(); break;
@@ -199,6 +201,16 @@ public class Ekran
             Telefon.Bekle();
         }
         ogeler.Clear();
+        if (Telefon.AcikDiyalog is Diyalog diyalog)
+        {
+            cikis.WriteLine("==== " + diyalog.Baslik + " ====");
+            if (!string.IsNullOrEmpty(diyalog.Mesaj))
+                cikis.WriteLine("     " + diyalog.Mesaj);
+            foreach (var dugme in diyalog.Dugmeler)
+                Yazdir("Düğme: " + dugme, new DiyalogDugmesi(dugme));
+            cikis.WriteLine();
+            return;
+        }
         var adlar = Adlar(sayfa);
         string Ad(object o) => adlar.TryGetValue(o, out var ad) ? " " + ad : "";
         cikis.WriteLine("==== " + sayfa.Title + " ====");
@@ -210,7 +222,7 @@ public class Ekran
             {
                 case Label l when l.GestureRecognizers.Count > 0:
                     Yazdir($"Dokun{Ad(l)}: {Yazi(l)}", l); break;
-                case Label l when !string.IsNullOrWhiteSpace(Yazi(l)) && !(l.Parent is View p && p.GestureRecognizers.Count > 0):
+                case Label l when !string.IsNullOrWhiteSpace(Simgesiz(Yazi(l))) && Simgesiz(Yazi(l)) != "(simge)" && !(l.Parent is View p && p.GestureRecognizers.Count > 0):
                     cikis.WriteLine("     " + Yazi(l)); break;
                 case Layout g when g.GestureRecognizers.Count > 0:
                 case Border b when b.GestureRecognizers.Count > 0:
@@ -218,7 +230,7 @@ public class Ekran
                 case SearchBar s: Yazdir($"Arama{Ad(s)}: '{s.Text}' ({s.Placeholder})", s); break;
                 case Entry g: Yazdir($"Giriş{Ad(g)}: '{g.Text}'{(g.IsReadOnly ? " (salt okunur)" : "")}", g); break;
                 case Editor g: Yazdir($"Metin{Ad(g)}: '{g.Text}'", g); break;
-                case Button b: Yazdir($"Düğme{Ad(b)}: {b.Text}{(b.IsEnabled ? "" : " (kapalı)")}", b); break;
+                case Button b: Yazdir($"Düğme{Ad(b)}: {Simgesiz(b.Text)}{(b.IsEnabled ? "" : " (kapalı)")}", b); break;
                 case Picker p: Yazdir($"Seçim{Ad(p)}: [{p.SelectedItem}] {string.Join(" / ", p.Items)}", p); break;
                 case DatePicker d: Yazdir($"Tarih{Ad(d)}: {d.Date:dd.MM.yyyy}", d); break;
                 case Switch s: Yazdir($"Anahtar{Ad(s)}: {(s.IsToggled ? "açık" : "kapalı")}", s); break;
@@ -239,6 +251,9 @@ public class Ekran
         }
         cikis.WriteLine();
     }
+
+    /// <summary>An icon font glyph has no text to show; it is shown as "(simge)".</summary>
+    static string Simgesiz(string metin) => metin?.Length == 1 && metin[0] >= '\uE000' && metin[0] <= '\uF8FF' ? "(simge)" : metin;
 
     void Yazdir(string metin, object oge)
     {

@@ -132,10 +132,58 @@ class YaziBoyutlari : IFontNamedSizeService
     };
 }
 
+/// <summary>An alert or action sheet the app shows; a tapped button answers it.</summary>
+public class Diyalog
+{
+    public string Baslik { get; init; }
+    public string Mesaj { get; init; }
+    public string[] Dugmeler { get; init; }
+    public TaskCompletionSource<string> Sonuc { get; } = new();
+}
+
+/// <summary>Answers MAUI's keyed alert and action sheet services with the host's dialogs.</summary>
+class DiyalogHizmetleri : IServiceProvider, IKeyedServiceProvider
+{
+    readonly IServiceProvider ic;
+    public DiyalogHizmetleri(IServiceProvider ic) => this.ic = ic;
+    public object GetService(Type serviceType) => ic.GetService(serviceType);
+    public object GetKeyedService(Type serviceType, object serviceKey) => serviceKey switch
+    {
+        "Microsoft.Maui.Controls.DisplayAlert" => new Func<Page, AlertArguments, Task<bool>>(async (sayfa, a) =>
+            await Telefon.DiyalogAc(a.Title, a.Message, a.Accept, a.Cancel) == a.Accept),
+        "Microsoft.Maui.Controls.DisplayActionSheet" => new Func<Page, ActionSheetArguments, Task<string>>((sayfa, a) =>
+            Telefon.DiyalogAc(a.Title, null, a.Buttons.Append(a.Destruction).Append(a.Cancel).ToArray())),
+        _ => (ic as IKeyedServiceProvider)?.GetKeyedService(serviceType, serviceKey)
+    };
+    public object GetRequiredKeyedService(Type serviceType, object serviceKey) =>
+        GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException(serviceType + " " + serviceKey);
+}
+
 public static class Telefon
 {
     public static AnaDongu Dongu { get; private set; }
     public static Window Pencere { get; private set; }
+
+    /// <summary>The dialog on the screen, if any.</summary>
+    public static Diyalog AcikDiyalog { get; private set; }
+
+    /// <summary>Every dialog shown so far, as "title: message".</summary>
+    public static List<string> Diyaloglar { get; } = new();
+
+    public static Task<string> DiyalogAc(string baslik, string mesaj, params string[] dugmeler)
+    {
+        AcikDiyalog = new Diyalog { Baslik = baslik, Mesaj = mesaj, Dugmeler = dugmeler.Where(d => d != null).ToArray() };
+        Diyaloglar.Add(baslik + ": " + mesaj);
+        return AcikDiyalog.Sonuc.Task;
+    }
+
+    /// <summary>Answers the open dialog with the button's text.</summary>
+    public static void DiyalogKapat(string dugme)
+    {
+        var d = AcikDiyalog;
+        AcikDiyalog = null;
+        d?.Sonuc.TrySetResult(dugme);
+    }
 
     /// <summary>
     /// Installs the platform services: main loop and dispatcher, preferences in prefsYolu, the app
@@ -171,10 +219,24 @@ public static class Telefon
         var app = (IApplication)mauiApp.Services.GetRequiredService<IApplication>();
         var baglam = new MauiContext(mauiApp.Services);
         Pencere = (Window)app.CreateWindow(new ActivationState(baglam));
+        // Alerts and action sheets go to the host's dialogs.
+        var uyarilar = typeof(Window).GetProperty("AlertManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Pencere);
+        var abonelik = uyarilar.GetType().GetMethod("TryCreateDelegateSubscription", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(uyarilar, new object[] { new MauiContext(new DiyalogHizmetleri(mauiApp.Services)) });
+        uyarilar.GetType().GetField("_subscription", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(uyarilar, abonelik);
         Bekle();
         return Pencere;
     }
 
     /// <summary>Runs queued work until the app has been idle for about 1.5 s.</summary>
-    public static void Bekle(double saniye = 1.5) => Dongu.BosaKadar(TimeSpan.FromSeconds(saniye));
+    public static void Bekle(double saniye = 1.5)
+    {
+        // Pages on a phone are on its screen, so what they ask of it is done at once.
+        var kok = Pencere?.Page;
+        if (kok != null)
+            foreach (var sayfa in kok.Navigation.NavigationStack.Concat(kok.Navigation.ModalStack).Prepend(kok).Where(p => p != null))
+                foreach (var p in sayfa is NavigationPage np ? np.Navigation.NavigationStack.Prepend(np) : new[] { sayfa })
+                    p.IsPlatformEnabled = true;
+        Dongu.BosaKadar(TimeSpan.FromSeconds(saniye));
+    }
 }
