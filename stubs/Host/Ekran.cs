@@ -13,6 +13,7 @@ public class Ekran
 {
     readonly TextWriter cikis;
     readonly List<object> ogeler = new();
+    readonly List<string> ogeSatirlari = new();
     readonly HashSet<object> gorunenSatirlar = new();
 
     public Ekran(TextWriter cikis) => this.cikis = cikis;
@@ -201,6 +202,7 @@ public class Ekran
             Telefon.Bekle();
         }
         ogeler.Clear();
+        ogeSatirlari.Clear();
         if (Telefon.AcikDiyalog is Diyalog diyalog)
         {
             cikis.WriteLine("==== " + diyalog.Baslik + " ====");
@@ -258,6 +260,7 @@ public class Ekran
     void Yazdir(string metin, object oge)
     {
         ogeler.Add(oge);
+        ogeSatirlari.Add(metin);
         cikis.WriteLine($"[{ogeler.Count,2}] {metin}");
     }
 
@@ -272,8 +275,12 @@ public class Ekran
         return adlar;
     }
 
-    /// <summary>The number of the first element that fits, for tests and typed commands alike.</summary>
-    public object Bul(Func<object, bool> kosul) => ogeler.First(kosul);
+    /// <summary>The number of the first element whose line on the screen holds the text.</summary>
+    public int Numara(string metin)
+    {
+        int i = ogeSatirlari.FindIndex(s => s.Contains(metin));
+        return i < 0 ? throw new InvalidOperationException("ekranda yok: " + metin) : i + 1;
+    }
 
-    public IReadOnlyList<object> Ogeler => ogeler;
+    public object Oge(string metin) => ogeler[Numara(metin) - 1];
 }

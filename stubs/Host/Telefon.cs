@@ -124,6 +124,24 @@ class Cevirici : IPhoneDialer, IEmail
     static void Yaz(string metin) { Kayit.Add(metin); Console.WriteLine(metin); }
 }
 
+/// <summary>The phone's permission prompts: the user allows what the app asks for.</summary>
+static class Izinler
+{
+    public static void Kur()
+    {
+        var harmony = new HarmonyLib.Harmony("DorvoZo.Host.Izinler");
+        foreach (var ad in new[] { "CheckStatusAsync", "RequestAsync" })
+            harmony.Patch(typeof(Permissions.BasePlatformPermission).GetMethod(ad),
+                prefix: new HarmonyLib.HarmonyMethod(typeof(Izinler).GetMethod(nameof(Verildi), BindingFlags.Static | BindingFlags.NonPublic)));
+    }
+
+    static bool Verildi(ref Task<PermissionStatus> __result)
+    {
+        __result = Task.FromResult(PermissionStatus.Granted);
+        return false;
+    }
+}
+
 class YaziBoyutlari : IFontNamedSizeService
 {
     public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
@@ -203,7 +221,12 @@ public static class Telefon
         Ayarla(typeof(PhoneDialer), cevirici);
         Ayarla(typeof(Email), cevirici);
         DependencyService.Register<IFontNamedSizeService, YaziBoyutlari>();
+        if (!izinlerKuruldu)
+            Izinler.Kur();
+        izinlerKuruldu = true;
     }
+
+    static bool izinlerKuruldu;
 
     /// <summary>Fills an Essentials service through its internal SetDefault or SetCurrent.</summary>
     static void Ayarla(Type tip, object uygulama)
@@ -229,7 +252,10 @@ public static class Telefon
     }
 
     /// <summary>Runs queued work until the app has been idle for about 1.5 s.</summary>
-    public static void Bekle(double saniye = 1.5)
+    /// <summary>How long the app must be idle before the screen is shown (tests use less).</summary>
+    public static double Bosluk { get; set; } = 1.5;
+
+    public static void Bekle(double saniye = 0)
     {
         // Pages on a phone are on its screen, so what they ask of it is done at once.
         var kok = Pencere?.Page;
@@ -237,6 +263,6 @@ public static class Telefon
             foreach (var sayfa in kok.Navigation.NavigationStack.Concat(kok.Navigation.ModalStack).Prepend(kok).Where(p => p != null))
                 foreach (var p in sayfa is NavigationPage np ? np.Navigation.NavigationStack.Prepend(np) : new[] { sayfa })
                     p.IsPlatformEnabled = true;
-        Dongu.BosaKadar(TimeSpan.FromSeconds(saniye));
+        Dongu.BosaKadar(TimeSpan.FromSeconds(saniye > 0 ? saniye : Bosluk));
     }
 }
