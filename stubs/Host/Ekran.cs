@@ -244,9 +244,13 @@ public class Ekran
                     {
                         Yazdir("  " + Yazilar(s.Hucre), s);
                         if (s.Hucre is ViewCell vc)
+                        {
+                            foreach (var b in Agac(vc.View).OfType<Button>())
+                                Yazdir($"    Düğme: {Simgesiz(b.Text)}", b);
                             foreach (var kaydir in Agac(vc.View).OfType<SwipeView>())
                                 foreach (var k in kaydir.RightItems.OfType<SwipeItem>())
                                     Yazdir($"    Kaydır: {k.Text}", k);
+                        }
                     }
                     break;
             }

@@ -82,7 +82,7 @@ public abstract class UygulamaTesti : IDisposable
     }
 
     /// <summary>The rows of the top page's lists.</summary>
-    protected List<string> Satirlar => Ekran.Split('\n').Where(s => s.StartsWith("[") && s.Contains("]   ")).Select(s => s[(s.IndexOf(']') + 4)..].TrimEnd()).ToList();
+    protected List<string> Satirlar => Ekran.Split('\n').Where(s => System.Text.RegularExpressions.Regex.IsMatch(s, @"^\[\s*\d+\]   \S")).Select(s => s[(s.IndexOf(']') + 4)..].TrimEnd()).ToList();
 
     /// <summary>A value read straight from the stand-in's database, to see what a save wrote.</summary>
     protected object Sorgu(string sql, params object[] adDeger)
