@@ -4,14 +4,14 @@ using System.Globalization;
 namespace DorvoZo.Converters
 {
     /// <summary>
-    /// Shows "false" for empty text and "true" for anything else.
+    /// Shows "false" for null or empty text and "true" for anything else.
     /// </summary>
     public class NullConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // A null value throws, because ToString is called on it before the check.
-            if (string.IsNullOrEmpty(value.ToString()))
+            // A null value counts as empty.
+            if (string.IsNullOrEmpty(value?.ToString()))
             {
                 return "false";
             }

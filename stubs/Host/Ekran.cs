@@ -228,7 +228,9 @@ public class Ekran
                     cikis.WriteLine("     " + Yazi(l)); break;
                 case Layout g when g.GestureRecognizers.Count > 0:
                 case Border b when b.GestureRecognizers.Count > 0:
-                    Yazdir($"Dokun{Ad(e)}: {Yazilar(e)}", e); break;
+                    // A tappable group is named after itself or the first named element in it.
+                    string grupAdi = Agac(e).Select(Ad).FirstOrDefault(a => a != "") ?? "";
+                    Yazdir($"Dokun{grupAdi}: {Yazilar(e)}", e); break;
                 case SearchBar s: Yazdir($"Arama{Ad(s)}: '{s.Text}' ({s.Placeholder})", s); break;
                 case Entry g: Yazdir($"Giriş{Ad(g)}: '{g.Text}'{(g.IsReadOnly ? " (salt okunur)" : "")}", g); break;
                 case Editor g: Yazdir($"Metin{Ad(g)}: '{g.Text}'", g); break;

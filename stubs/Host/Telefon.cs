@@ -113,7 +113,7 @@ class Dosyalar : IFileSystem
 }
 
 /// <summary>The dialer and the mail app only say what they would do.</summary>
-class Cevirici : IPhoneDialer, IEmail
+public class Cevirici : IPhoneDialer, IEmail
 {
     public static readonly List<string> Kayit = new();
     public bool IsSupported => true;
