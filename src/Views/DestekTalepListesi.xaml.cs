@@ -198,7 +198,7 @@ public partial class DestekTalepListesi : ContentPage
             }
 
             var gelen_sqlSonuc = await _Ayarlar.GetSqlListItems(null, sqlcumle);
-            SqlItems.AddRange(gelen_sqlSonuc);
+            SqlItems = gelen_sqlSonuc;
 
             BindableLayout.SetItemsSource(txtkayitlar, SqlItems);
         }
