@@ -61,7 +61,7 @@ public class Ekran
                 default: cikis.WriteLine("? komutlar: show, tap N, type N metin, search N, focus N, pick N değer, scan değer, back, wait, quit"); return;
             }
         }
-        catch (Exception ex) when (ex is FormatException or ArgumentOutOfRangeException or IndexOutOfRangeException)
+        catch (Exception ex) when (ex is FormatException or ArgumentOutOfRangeException or IndexOutOfRangeException or InvalidCastException or InvalidOperationException)
         {
             cikis.WriteLine("? böyle bir öğe yok: " + satir);
             return;

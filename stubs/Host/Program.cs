@@ -7,6 +7,8 @@ using DorvoZo.Host;
 string kok = AppContext.BaseDirectory;
 string tercihler = args.Length > 0 ? args[0] : Path.Combine(kok, "preferences.json");
 Directory.CreateDirectory(Path.Combine(kok, "appdata"));
+// Each start begins from the seed.
+File.Delete(Path.Combine(kok, "appdata", "server.db"));
 string adres = SunucuBaslat(Path.Combine(kok, "appdata", "server.db"));
 Telefon.Kur(tercihler, Path.Combine(kok, "appdata"));
 Preferences.Set("sunucu", adres);

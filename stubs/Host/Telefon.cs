@@ -238,6 +238,7 @@ public static class Telefon
     /// <summary>Builds the app with MauiProgram, opens its window and runs until it is idle.</summary>
     public static Window Baslat()
     {
+        AcikDiyalog = null;
         var mauiApp = MauiProgram.CreateMauiApp();
         var app = (IApplication)mauiApp.Services.GetRequiredService<IApplication>();
         var baglam = new MauiContext(mauiApp.Services);

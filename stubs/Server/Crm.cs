@@ -13,7 +13,7 @@ public static partial class WebServis
     static readonly Dictionary<string, (string Tablo, string[] Alanlar)> CrmTablolari = new()
     {
         ["Potentials"] = ("crm_potentials", new[] { "id", "name", "assigned_user_id", "product_id", "description", "stage_name", "stage_number", "sales_stage",
-            "createdtime", "modifiedtime", "expectedclosedate", "amount", "leadsource", "cf_2005", "cf_2007", "cf_2021", "cf_2041", "cf_2047", "cf_2528",
+            "createdtime", "modifiedby", "modifiedtime", "expectedclosedate", "amount", "leadsource", "cf_2005", "cf_2007", "cf_2021", "cf_2041", "cf_2047", "cf_2528",
             "cf_3012", "cf_4063", "cf_5049" }),
         ["Users"] = ("crm_users", new[] { "id", "name", "email1" }),
     };

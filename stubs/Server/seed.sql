@@ -124,13 +124,13 @@ INSERT INTO GOREV VALUES ('PRJ1', 'Keşif', '', '01.03.2026', '05.03.2026', 'Bit
 CREATE TABLE crm_users (id TEXT, name TEXT, email1 TEXT);
 INSERT INTO crm_users VALUES ('19x1', 'Ali Veli', 'ali@demo.example'), ('19x2', 'Zeynep Demir', 'zeynep@demo.example');
 CREATE TABLE crm_potentials (id TEXT, name TEXT, assigned_user_id TEXT, product_id TEXT, description TEXT, stage_name TEXT, stage_number TEXT, sales_stage TEXT,
-  createdtime TEXT, modifiedtime TEXT, expectedclosedate TEXT, amount TEXT, leadsource TEXT, cf_2005 TEXT, cf_2007 TEXT, cf_2021 TEXT, cf_2041 TEXT,
+  createdtime TEXT, modifiedby TEXT, modifiedtime TEXT, expectedclosedate TEXT, amount TEXT, leadsource TEXT, cf_2005 TEXT, cf_2007 TEXT, cf_2021 TEXT, cf_2041 TEXT,
   cf_2047 TEXT, cf_2528 TEXT, cf_3012 TEXT, cf_4063 TEXT, cf_5049 TEXT);
 INSERT INTO crm_potentials VALUES
-  ('13x1', 'Anadolu fotokopi', '19x1', '14x1', 'Üç makina', 'Teklif', '3', 'Teklif', '2026-03-01', '2026-03-02', '2026-06-30', '36000', 'Web', 'Ankara', 'Sanayi', '2026-03-02', '', '19x1', '', '2026-03-01 - 2026-06-30', '1', ''),
-  ('13x2', 'Ege kağıt', '19x1', '14x2', '', 'Görüşme', '2', 'Görüşme', '2026-03-03', '2026-03-03', '2026-05-01', '12000', 'Telefon', 'İzmir', 'Ticaret', '', '5b6bfb4e57462868dec10b8a468a5c06', '19x1', '', '', '0', ''),
-  ('13x3', 'Bursa toner', '19x1', '14x1', '', 'Kazanıldı', '5', 'Kazanıldı', '2026-02-01', '2026-02-20', '2026-02-20', '8000', '', 'Bursa', 'Gıda', '', '', '19x1', '', '', '0', ''),
-  ('13x4', 'İstanbul servis', '19x2', '14x3', '', 'Teklif', '3', 'Teklif', '2026-03-05', '2026-03-05', '2026-07-01', '5000', '', 'İstanbul', 'Hizmet', '', '', '19x2', '', '', '0', '');
+  ('13x1', 'Anadolu fotokopi', '19x1', '14x1', 'Üç makina', 'Teklif', '3', 'Teklif', '2026-03-01', '19x1', '2026-03-02', '2026-06-30', '36000', 'Web', 'Ankara', 'Sanayi', '2026-03-02', '', '19x1', '', '2026-03-01 - 2026-06-30', '1', ''),
+  ('13x2', 'Ege kağıt', '19x1', '14x2', '', 'Görüşme', '2', 'Görüşme', '2026-03-03', '19x1', '2026-03-03', '2026-05-01', '12000', 'Telefon', 'İzmir', 'Ticaret', '', '5b6bfb4e57462868dec10b8a468a5c06', '19x1', '', '', '0', ''),
+  ('13x3', 'Bursa toner', '19x1', '14x1', '', 'Kazanıldı', '5', 'Kazanıldı', '2026-02-01', '19x1', '2026-02-20', '2026-02-20', '8000', '', 'Bursa', 'Gıda', '', '', '19x1', '', '', '0', ''),
+  ('13x4', 'İstanbul servis', '19x2', '14x3', '', 'Teklif', '3', 'Teklif', '2026-03-05', '19x2', '2026-03-05', '2026-07-01', '5000', '', 'İstanbul', 'Hizmet', '', '', '19x2', '', '', '0', '');
 CREATE TABLE crm_products (potential_id TEXT, productname TEXT, qty TEXT, cf_promotionprice TEXT);
 INSERT INTO crm_products VALUES ('13x1', 'Fotokopi Makinası', '3', ''), ('13x2', 'A4 Kağıt', '100', ''), ('13x3', 'Siyah Toner', '10', ''), ('13x4', 'Bakım', '1', '');
 CREATE TABLE crm_contacts (potential_id TEXT, id TEXT, lastname TEXT, title TEXT, mobile TEXT, phone TEXT, email TEXT);
