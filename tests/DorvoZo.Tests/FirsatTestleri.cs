@@ -107,7 +107,7 @@ public class TeklifTestleri : UygulamaTesti
         Dokun("Tamam");
         Geri();
         Ara("txtAra");
-        Assert.Equal("Q003 | Açık | C101 | Ege Kırtasiye", Satirlar[0][..31]);
+        Assert.StartsWith("Q003 | Açık | C101 | Ege Kırtasiye", Satirlar[0]);
     }
 
     [Fact]
