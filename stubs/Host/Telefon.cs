@@ -2,6 +2,7 @@
 // (through MAUI's own hooks), runs a single-threaded main loop, and opens the app's window.
 // It draws nothing; Ekran.cs shows the top page as text.
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
@@ -32,13 +33,36 @@ public sealed class AnaDongu : SynchronizationContext
         }
     }
 
-    /// <summary>Runs queued work until none has come for the given time.</summary>
+    /// <summary>Requests the app has sent and not had an answer to yet.</summary>
+    static int bekleyenIstek;
+
+    static AnaDongu()
+    {
+        ActivitySource.AddActivityListener(new ActivityListener
+        {
+            ShouldListenTo = kaynak => kaynak.Name == "System.Net.Http",
+            Sample = (ref ActivityCreationOptions<ActivityContext> _) => ActivitySamplingResult.AllData,
+            ActivityStarted = _ => Interlocked.Increment(ref bekleyenIstek),
+            ActivityStopped = _ => Interlocked.Decrement(ref bekleyenIstek)
+        });
+    }
+
+    /// <summary>
+    /// Runs queued work until none has come for the given time while no request is on its way
+    /// (at most 30 s more).
+    /// </summary>
     public void BosaKadar(TimeSpan bosluk)
     {
-        while (kuyruk.TryTake(out var is_, bosluk))
+        var son = DateTime.UtcNow.AddSeconds(30);
+        while (true)
         {
-            try { is_.Is(is_.Durum); }
-            catch (Exception ex) { HataBildir(ex); }
+            if (kuyruk.TryTake(out var is_, bosluk))
+            {
+                try { is_.Is(is_.Durum); }
+                catch (Exception ex) { HataBildir(ex); }
+            }
+            else if (Volatile.Read(ref bekleyenIstek) == 0 || DateTime.UtcNow > son)
+                return;
         }
     }
 }

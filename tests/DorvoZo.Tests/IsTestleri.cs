@@ -65,6 +65,27 @@ public class AktiviteTestleri : UygulamaTesti
     }
 
     [Fact]
+    public void AktiviteListesiAranirVeFiltrelenir()
+    {
+        Menu("Ekip Takip");
+        Dokun("Kurulum Ekibi");
+        Assert.StartsWith("1003 | Kapalı | C001", Assert.Single(Satirlar));
+        Yaz("txtAra", "ege");
+        Ara("txtAra");
+        Assert.Empty(Satirlar);
+        Assert.Contains("Kayıt bulunamadı", Ekran);
+        Yaz("txtAra", "");
+        Dokun("IkonFiltre");
+        Yaz("txtsehir", "ANKARA");
+        Dokun("btnara");
+        Assert.StartsWith("1003", Assert.Single(Satirlar));
+        Dokun("IkonFiltre");
+        Yaz("txtsehir", "İZMİR");
+        Dokun("btnara");
+        Assert.Empty(Satirlar);
+    }
+
+    [Fact]
     public void EkipAramasiBasligaGoreSuzer()
     {
         Menu("Ekip Takip");
