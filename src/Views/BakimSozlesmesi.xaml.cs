@@ -75,17 +75,7 @@ public partial class BakimSozlesmesi : ContentPage
 	{
 		try
 		{
-			var sb = new System.Text.StringBuilder();
-			using (var writer = new Newtonsoft.Json.JsonTextWriter(new StringWriter(sb)))
-			{
-				writer.WriteStartObject();
-				writer.WritePropertyName("kodu");
-				writer.WriteValue(mKodu);
-				writer.WritePropertyName("firmakodu");
-				writer.WriteValue(Preferences.Get("lisans", ""));
-				writer.WriteEndObject();
-			}
-			var liste = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BAKIM_SOZLESMELERI>>(await _Connection.Conn(sb.ToString(), "contracts"));
+			var liste = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BAKIM_SOZLESMELERI>>(await _Connection.Conn(Ayarlar.Istek("kodu", mKodu), "contracts"));
 			Items = liste.Where(x => ((DateTime)x.SOZ_BITTAR.ToDateTime()).Date >= DateTime.Today).ToList();
 			Items2 = liste.Except(Items).ToList();
 			MyListView.ItemsSource = Items;

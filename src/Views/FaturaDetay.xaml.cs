@@ -25,17 +25,7 @@ public partial class FaturaDetay : ContentPage
 		{
 			try
 			{
-				StringBuilder sb = new StringBuilder();
-				using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-				{
-					writer.WriteStartObject();
-					writer.WritePropertyName("fisno");
-					writer.WriteValue(fisno ?? "");
-					writer.WritePropertyName("firmakodu");
-					writer.WriteValue(Preferences.Get("lisans", ""));
-					writer.WriteEndObject();
-				}
-				var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(sb.ToString(), "invoice"));
+				var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(Ayarlar.Istek("fisno", fisno ?? ""), "invoice"));
 				MyListView.ItemsSource = belge.kalemler;
 			}
 			catch (Exception ex)

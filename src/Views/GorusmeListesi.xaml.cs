@@ -99,38 +99,9 @@ namespace DorvoZo.Views
         {
             try
             {
-                StringBuilder sb = new StringBuilder();
-                using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-                {
-                    writer.Formatting = Formatting.Indented;
-                    writer.WriteStartObject();
-                    writer.WritePropertyName("bas");
-                    writer.WriteValue(bas);
-                    writer.WritePropertyName("son");
-                    writer.WriteValue(son);
-                    writer.WritePropertyName("kodu");
-                    writer.WriteValue(mKodu);
-                    writer.WritePropertyName("firma");
-                    writer.WriteValue(mFirma);
-                    writer.WritePropertyName("sehir");
-                    writer.WriteValue(mSehir);
-                    writer.WritePropertyName("ilce");
-                    writer.WriteValue(mIlce);
-                    writer.WritePropertyName("semt");
-                    writer.WriteValue(mSemt);
-                    writer.WritePropertyName("adres");
-                    writer.WriteValue(mAdres);
-                    writer.WritePropertyName("ekipno");
-                    writer.WriteValue(mEkipno);
-                    writer.WritePropertyName("durum");
-                    writer.WriteValue(mDurum);
-                    writer.WritePropertyName("kno");
-                    writer.WriteValue(Preferences.Get("KNO", ""));
-                    writer.WritePropertyName("firmakodu");
-                    writer.WriteValue(Preferences.Get("lisans", ""));
-                    writer.WriteEndObject();
-                }
-                var liste = JsonConvert.DeserializeObject<List<Gorusmeler>>(await _Connection.Conn(sb.ToString(), "activities"));
+                string istek = Ayarlar.Istek("bas", bas, "son", son, "kodu", mKodu, "firma", mFirma, "sehir", mSehir, "ilce", mIlce, "semt", mSemt,
+                    "adres", mAdres, "ekipno", mEkipno, "durum", mDurum, "kno", Preferences.Get("KNO", ""));
+                var liste = JsonConvert.DeserializeObject<List<Gorusmeler>>(await _Connection.Conn(istek, "activities"));
                 Items.AddRange(liste);
                 txtmesaj.IsVisible = Items.Count == 0;
                 MyListView.ItemsSource = null;

@@ -49,17 +49,7 @@ public partial class IrsaliyeDetay : ContentPage
     {
         try
         {
-            StringBuilder sb = new StringBuilder();
-            using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-            {
-                writer.WriteStartObject();
-                writer.WritePropertyName("fisno");
-                writer.WriteValue(mfisno);
-                writer.WritePropertyName("firmakodu");
-                writer.WriteValue(Preferences.Get("lisans", ""));
-                writer.WriteEndObject();
-            }
-            var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(sb.ToString(), "waybill"));
+            var belge = JsonConvert.DeserializeObject<Belge>(await _Connection.Conn(Ayarlar.Istek("fisno", mfisno), "waybill"));
             var baslik = belge.baslik ?? new FaturaDetails();
             lblfisno.Text = baslik.fisno;
             txtkodu.Text = baslik.kodu;
@@ -116,19 +106,7 @@ public partial class IrsaliyeDetay : ContentPage
     {
         try
         {
-            StringBuilder sb = new StringBuilder();
-            using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-            {
-                writer.WriteStartObject();
-                writer.WritePropertyName("fisno");
-                writer.WriteValue(mfisno);
-                writer.WritePropertyName("stokkod");
-                writer.WriteValue(((MenuItem)sender).CommandParameter?.ToString() ?? "");
-                writer.WritePropertyName("firmakodu");
-                writer.WriteValue(Preferences.Get("lisans", ""));
-                writer.WriteEndObject();
-            }
-            await _Connection.Conn(sb.ToString(), "deletewaybillline");
+            await _Connection.Conn(Ayarlar.Istek("fisno", mfisno, "stokkod", ((MenuItem)sender).CommandParameter?.ToString() ?? ""), "deletewaybillline");
             await LoadItems();
         }
         catch (Exception ex)

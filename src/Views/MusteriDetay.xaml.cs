@@ -33,17 +33,7 @@ public partial class MusteriDetay : ContentPage
     {
         try
         {
-            StringBuilder sb = new StringBuilder();
-            using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-            {
-                writer.WriteStartObject();
-                writer.WritePropertyName("kodu");
-                writer.WriteValue(mkodu);
-                writer.WritePropertyName("firmakodu");
-                writer.WriteValue(Preferences.Get("lisans", ""));
-                writer.WriteEndObject();
-            }
-            string cevap = await _Connection.Conn(sb.ToString(), "customer");
+            string cevap = await _Connection.Conn(Ayarlar.Istek("kodu", mkodu), "customer");
             var musteri = JsonConvert.DeserializeObject<List<Musteriler>>(cevap).FirstOrDefault();
             var adres = JsonConvert.DeserializeObject<List<AdresDetails>>(cevap).FirstOrDefault();
             if (musteri == null)

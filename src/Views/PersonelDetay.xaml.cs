@@ -24,17 +24,7 @@ public partial class PersonelDetay : ContentPage
     {
         try
         {
-            StringBuilder sb = new StringBuilder();
-            using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-            {
-                writer.WriteStartObject();
-                writer.WritePropertyName("pkodu");
-                writer.WriteValue(mpkodu);
-                writer.WritePropertyName("firmakodu");
-                writer.WriteValue(Preferences.Get("lisans", ""));
-                writer.WriteEndObject();
-            }
-            var p = JsonConvert.DeserializeObject<List<Personel>>(await _Connection.Conn(sb.ToString(), "person")).FirstOrDefault();
+            var p = JsonConvert.DeserializeObject<List<Personel>>(await _Connection.Conn(Ayarlar.Istek("pkodu", mpkodu), "person")).FirstOrDefault();
             if (p == null)
                 return;
             txtpkodu.Text = p.pkodu;

@@ -44,17 +44,7 @@ namespace DorvoZo.Views
         {
             try
             {
-                StringBuilder sb = new StringBuilder();
-                using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-                {
-                    writer.WriteStartObject();
-                    writer.WritePropertyName("stokkod");
-                    writer.WriteValue(mstokkod);
-                    writer.WritePropertyName("firmakodu");
-                    writer.WriteValue(Preferences.Get("lisans", ""));
-                    writer.WriteEndObject();
-                }
-                var stok = JsonConvert.DeserializeObject<List<StokKart>>(await _Connection.Conn(sb.ToString(), "stock")).FirstOrDefault();
+                var stok = JsonConvert.DeserializeObject<List<StokKart>>(await _Connection.Conn(Ayarlar.Istek("stokkod", mstokkod), "stock")).FirstOrDefault();
                 if (stok == null)
                     return;
                 txtstokkod.Text = stok.stokkod;

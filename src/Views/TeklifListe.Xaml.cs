@@ -77,32 +77,9 @@ public partial class TeklifListe : ContentPage
     {
         try
         {
-            StringBuilder sb = new StringBuilder();
-            using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
-            {
-                writer.Formatting = Formatting.Indented;
-                writer.WriteStartObject();
-                writer.WritePropertyName("bas");
-                writer.WriteValue(bas);
-                writer.WritePropertyName("son");
-                writer.WriteValue(son);
-                writer.WritePropertyName("firma");
-                writer.WriteValue(mFirma);
-                writer.WritePropertyName("sehir");
-                writer.WriteValue(mSehir);
-                writer.WritePropertyName("ilce");
-                writer.WriteValue(mIlce);
-                writer.WritePropertyName("semt");
-                writer.WriteValue(mSemt);
-                writer.WritePropertyName("adres");
-                writer.WriteValue(mAdres);
-                writer.WritePropertyName("kno");
-                writer.WriteValue(Preferences.Get("KNO", ""));
-                writer.WritePropertyName("firmakodu");
-                writer.WriteValue(Preferences.Get("lisans", ""));
-                writer.WriteEndObject();
-            }
-            var liste = JsonConvert.DeserializeObject<List<Teklifler>>(await _Connection.Conn(sb.ToString(), "quotes"));
+            string istek = Ayarlar.Istek("bas", bas, "son", son, "firma", mFirma, "sehir", mSehir, "ilce", mIlce, "semt", mSemt, "adres", mAdres,
+                "kno", Preferences.Get("KNO", ""));
+            var liste = JsonConvert.DeserializeObject<List<Teklifler>>(await _Connection.Conn(istek, "quotes"));
             Items.AddRange(liste);
             txtmesaj.IsVisible = Items.Count == 0;
             MyListView.ItemsSource = null;
