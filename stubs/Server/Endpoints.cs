@@ -123,7 +123,7 @@ public static partial class WebServis
             FROM GORUSME g LEFT JOIN KART k ON k.kodu = g.kodu AND k.firmakodu = g.firmakodu
             WHERE g.firmakodu = $f AND ($kodu = '' OR g.kodu = $kodu) AND ($firma = '' OR k.firma LIKE '%' || $firma || '%')
               AND ($sehir = '' OR k.sehir = $sehir) AND ($ilce = '' OR k.ilce = $ilce) AND ($semt = '' OR k.semt = $semt)
-              AND ($adres = '' OR k.adres LIKE '%' || $adres || '%') AND ($ekipno = '' OR g.ekipno = $ekipno) AND ($durum = '' OR g.durum = $durum)
+              AND ($adres = '' OR k.adres LIKE '%' || $adres || '%') AND ($ekipno = '' OR g.ekipno = $ekipno) AND ($durum = '' OR g.durum <> $durum)
             ORDER BY CAST(g.gorusno AS INTEGER) DESC LIMIT $limit OFFSET $offset", Birlestir(r.Sayfa, "$f", r.Firma, "$kodu", r["kodu"], "$firma", r["firma"],
             "$sehir", r["sehir"], "$ilce", r["ilce"], "$semt", r["semt"], "$adres", r["adres"], "$ekipno", r["ekipno"], "$durum", r["durum"]))),
 

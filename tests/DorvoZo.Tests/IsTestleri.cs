@@ -54,33 +54,34 @@ public class AktiviteTestleri : UygulamaTesti
         Assert.Equal(new[] { "Servis Ekibi | Ali Veli | 1", "Satış Ekibi | Zeynep | 1", "Kurulum Ekibi | 0" }, Satirlar);
         Dokun("Servis Ekibi");
         Assert.Contains("==== Aktiviteler ====", Ekran);
-        Assert.StartsWith("1002 | Beklemede | C101", Assert.Single(Satirlar));
-        Dokun("1002 |");
+        // "Close" from the team list leaves the closed ones out: the team's open job.
+        Assert.StartsWith("1001 | Açık | C100", Assert.Single(Satirlar));
+        Dokun("1001 |");
         Assert.Contains("==== Aktivite Yönlendir ====", Ekran);
         Dokun("Kurulum Ekibi");
         Assert.Contains("Servis yönlendirildi", Ekran);
         Dokun("Tamam");
         Assert.Equal("DorvoZo", Ekran.Split('\n')[0].Trim('=', ' '));
-        Assert.Equal("3", Sorgu("SELECT ekipno FROM GORUSME WHERE gorusno = '1002'"));
+        Assert.Equal("3", Sorgu("SELECT ekipno FROM GORUSME WHERE gorusno = '1001'"));
     }
 
     [Fact]
     public void AktiviteListesiAranirVeFiltrelenir()
     {
         Menu("Ekip Takip");
-        Dokun("Kurulum Ekibi");
-        Assert.StartsWith("1003 | Kapalı | C001", Assert.Single(Satirlar));
+        Dokun("Satış Ekibi");
+        Assert.StartsWith("1004 | Açık | C002", Assert.Single(Satirlar));
         Yaz("txtAra", "ege");
         Ara("txtAra");
         Assert.Empty(Satirlar);
         Assert.Contains("Kayıt bulunamadı", Ekran);
         Yaz("txtAra", "");
         Dokun("IkonFiltre");
-        Yaz("txtsehir", "ANKARA");
-        Dokun("btnara");
-        Assert.StartsWith("1003", Assert.Single(Satirlar));
-        Dokun("IkonFiltre");
         Yaz("txtsehir", "İZMİR");
+        Dokun("btnara");
+        Assert.StartsWith("1004", Assert.Single(Satirlar));
+        Dokun("IkonFiltre");
+        Yaz("txtsehir", "ANKARA");
         Dokun("btnara");
         Assert.Empty(Satirlar);
     }
