@@ -1,3 +1,5 @@
+// Stand-in for the company's web service: its endpoints, one query or insert each over the seeded tables,
+// with the request's values as parameters (see WebServis.cs).
 using Microsoft.AspNetCore.Http;
 
 namespace DorvoZo.Server;

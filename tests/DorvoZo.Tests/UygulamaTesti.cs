@@ -43,7 +43,7 @@ public abstract class UygulamaTesti : IDisposable
         File.WriteAllText(Path.Combine(klasor, "preferences.json"), JsonSerializer.Serialize(hepsi));
         Telefon.Kur(Path.Combine(klasor, "preferences.json"), Path.Combine(klasor, "appdata"));
         Telefon.Dongu.HataBildir = ex => Hatalar.Add(ex);
-        Telefon.Bosluk = 0.3;
+        Telefon.Bosluk = 0.5;
         Telefon.Baslat();
         ekran = new Ekran(cikis);
         Komut("show");
