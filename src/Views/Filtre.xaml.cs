@@ -16,10 +16,24 @@ public partial class Filtre : ContentPage
         mtip = tip;
     }
 
+    static string Anahtar(string tip) => tip == "carikart" ? "carifiltre" : tip + "filtre";
+
+    /// <summary>
+    /// The filter stored for tip (city, district, area, address), taken once: null when none is
+    /// waiting.
+    /// </summary>
+    public static string[] Al(string tip)
+    {
+        string filtre = Preferences.Get(Anahtar(tip), "");
+        if (string.IsNullOrEmpty(filtre))
+            return null;
+        Preferences.Set(Anahtar(tip), "");
+        return JsonConvert.DeserializeObject<string[]>(filtre).Select(x => x ?? "").ToArray();
+    }
+
     async void Ara(object sender, EventArgs e)
     {
-        string anahtar = mtip == "carikart" ? "carifiltre" : mtip + "filtre";
-        Preferences.Set(anahtar, JsonConvert.SerializeObject(new[] { txtsehir.Text ?? "", txtilce.Text ?? "", txtsemt.Text ?? "", txtadres.Text ?? "" }));
+        Preferences.Set(Anahtar(mtip), JsonConvert.SerializeObject(new[] { txtsehir.Text ?? "", txtilce.Text ?? "", txtsemt.Text ?? "", txtadres.Text ?? "" }));
         await Navigation.PopAsync();
     }
 

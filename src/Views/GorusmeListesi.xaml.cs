@@ -70,20 +70,18 @@ namespace DorvoZo.Views
 
         protected override async void OnAppearing()
         {
-            // "gorusmefiltre" is written by the filter screen and applied once.
-            string filtre = Preferences.Get("gorusmefiltre", "");
-            if (string.IsNullOrEmpty(filtre))
-                return;
-            Preferences.Set("gorusmefiltre", "");
+            // The filter screen's choice is applied once, when this page shows again.
             try
             {
-                string[] list = JsonConvert.DeserializeObject<string[]>(filtre);
+                string[] list = Filtre.Al("gorusme");
+                if (list == null)
+                    return;
                 mKodu = "";
                 mFirma = "";
-                mSehir = list[0] ?? "";
-                mIlce = list[1] ?? "";
-                mSemt = list[2] ?? "";
-                mAdres = list[3] ?? "";
+                mSehir = list[0];
+                mIlce = list[1];
+                mSemt = list[2];
+                mAdres = list[3];
                 bas = 1;
                 son = 50;
                 Items.Clear();

@@ -49,19 +49,17 @@ public partial class TeklifListe : ContentPage
 
     protected override async void OnAppearing()
     {
-        // "tekliffiltre" is written by the filter screen and applied once.
-        string filtre = Preferences.Get("tekliffiltre", "");
-        if (string.IsNullOrEmpty(filtre))
-            return;
-        Preferences.Set("tekliffiltre", "");
+        // The filter screen's choice is applied once, when this page shows again.
         try
         {
-            string[] list = JsonConvert.DeserializeObject<string[]>(filtre);
+            string[] list = Filtre.Al("teklif");
+            if (list == null)
+                return;
             mFirma = "";
-            mSehir = list[0] ?? "";
-            mIlce = list[1] ?? "";
-            mSemt = list[2] ?? "";
-            mAdres = list[3] ?? "";
+            mSehir = list[0];
+            mIlce = list[1];
+            mSemt = list[2];
+            mAdres = list[3];
             bas = 1;
             son = 50;
             Items.Clear();
