@@ -1,7 +1,7 @@
 // The phone stand-in's screen, as text: after each command it prints the top page (modal first):
 // title, toolbar items, then every visible element in tree order with a number. Commands: show,
-// tap N, type N text, search N, focus N, pick N value, scan value, back, wait. Tests use the same
-// find/tap/type helpers.
+// tap N, type N text, search N, focus N, pick N value, scan value, refresh, back, wait. Tests use
+// the same find/tap/type helpers.
 using System.Globalization;
 using System.Reflection;
 using BarcodeScanning;
@@ -57,8 +57,9 @@ public class Ekran
                 case "focus": Odakla(Oge()); break;
                 case "pick": Sec(Oge(), Metin()); break;
                 case "scan": Tara(arguman); break;
+                case "refresh": Yenile(); break;
                 case "back": Geri(); break;
-                default: cikis.WriteLine("? komutlar: show, tap N, type N metin, search N, focus N, pick N değer, scan değer, back, wait, quit"); return;
+                default: cikis.WriteLine("? komutlar: show, tap N, type N metin, search N, focus N, pick N değer, scan değer, refresh, back, wait, quit"); return;
             }
         }
         catch (Exception ex) when (ex is FormatException or ArgumentOutOfRangeException or IndexOutOfRangeException or InvalidCastException or InvalidOperationException)
@@ -126,6 +127,9 @@ public class Ekran
 
     /// <summary>The camera on the top page sees a barcode.</summary>
     public bool Tara(string deger) => Agac(UstSayfa).OfType<CameraView>().Any(k => k.Detect(deger));
+
+    /// <summary>Pulls the top page's pull-to-refresh list down, as a finger would.</summary>
+    public void Yenile() => Agac(UstSayfa).OfType<ListView>().First(l => l.IsPullToRefreshEnabled).SendRefreshing();
 
     public void Geri()
     {
