@@ -21,8 +21,9 @@ namespace DorvoZo.Services
         {
             try
             {
-                string cevap = await client.GetStringAsync(Adres(path + filter));
-                return JsonConvert.DeserializeObject<T>(cevap);
+                // An answer with an error status is read too: the CRM says there why it refused.
+                using var yanit = await client.GetAsync(Adres(path + filter));
+                return JsonConvert.DeserializeObject<T>(await yanit.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {

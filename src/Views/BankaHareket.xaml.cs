@@ -130,9 +130,7 @@ public partial class BankaHareket : ContentPage
                 });
             }
 
-            // Only the last fetched page is checked, so an empty later page hides the rows already
-            // loaded and shows the no-records message.
-            if (items.Count == 0)
+            if (Items.Count == 0)
             {
                 txtmesaj.IsVisible = true;
                 listview.IsVisible = false;

@@ -4,18 +4,20 @@ using DorvoZo.ViewModels;
 namespace DorvoZo.Views;
 
 /// <summary>
-/// A new activity: the customer, the person met and what was talked about.
+/// A new activity: the customer, the person met and what was talked about; saved under the team
+/// of the list that opened it.
 /// </summary>
 public partial class GorusmeDetay : ContentPage
 {
     Ayarlar _Ayarlar = new Ayarlar();
     Connection _Connection = new Connection();
-    string mgorusno;
+    string mgorusno, mekipno;
 
-    public GorusmeDetay(string gorusno)
+    public GorusmeDetay(string gorusno, string ekipno)
     {
         InitializeComponent();
         mgorusno = gorusno;
+        mekipno = ekipno ?? "";
     }
 
     async void MusteriSec(object sender, FocusEventArgs e)
@@ -30,7 +32,7 @@ public partial class GorusmeDetay : ContentPage
             return;
         try
         {
-            string istek = Ayarlar.Istek("gorusno", mgorusno ?? "", "kodu", txtkodu.Text, "gorusulen", txtgorusulen.Text, "gorusdetay", txtgorusdetay.Text, "kno", Preferences.Get("KNO", ""));
+            string istek = Ayarlar.Istek("gorusno", mgorusno ?? "", "kodu", txtkodu.Text, "gorusulen", txtgorusulen.Text, "gorusdetay", txtgorusdetay.Text, "ekipno", mekipno, "kno", Preferences.Get("KNO", ""));
             if (await _Connection.Conn(istek, "saveactivity") == "OK")
                 await Navigation.PopAsync();
             else

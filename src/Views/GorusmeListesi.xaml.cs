@@ -161,7 +161,7 @@ namespace DorvoZo.Views
 
         async void YeniGorusme(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new GorusmeDetay(null));
+            await Navigation.PushAsync(new GorusmeDetay(null, mEkipno));
         }
 
         /// <summary>

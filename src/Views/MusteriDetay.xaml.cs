@@ -6,7 +6,8 @@ using Newtonsoft.Json;
 namespace DorvoZo.Views;
 
 /// <summary>
-/// A customer's card: shown, changed and saved. A null code opens a new customer of kind ckp.
+/// A customer's card: shown, changed and saved. A null code opens a new card: a prospect when ckp
+/// is P, otherwise a customer.
 /// </summary>
 public partial class MusteriDetay : ContentPage
 {
@@ -19,7 +20,7 @@ public partial class MusteriDetay : ContentPage
     {
         InitializeComponent();
         mkodu = kodu;
-        mckp = string.IsNullOrEmpty(ckp) ? "K" : ckp;
+        mckp = ckp == "P" ? "P" : "K";
         if (string.IsNullOrEmpty(mkodu))
             Title = AppResources.yenikayit;
         else

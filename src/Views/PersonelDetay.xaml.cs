@@ -24,7 +24,10 @@ public partial class PersonelDetay : ContentPage
     {
         try
         {
-            var p = JsonConvert.DeserializeObject<List<Personel>>(await _Connection.Conn(Ayarlar.Istek("pkodu", mpkodu), "person")).FirstOrDefault();
+            // Offline, the card shows the local row of that person.
+            var p = Preferences.Get("baglanti", "") == "Offline"
+                ? (await new SqlConnection().GetPersonel()).FirstOrDefault(x => x.pkodu == mpkodu)
+                : JsonConvert.DeserializeObject<List<Personel>>(await _Connection.Conn(Ayarlar.Istek("pkodu", mpkodu), "person")).FirstOrDefault();
             if (p == null)
                 return;
             txtpkodu.Text = p.pkodu;

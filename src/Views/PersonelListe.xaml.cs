@@ -101,12 +101,13 @@ namespace DorvoZo.Views
         }
         async Task LoadItems()
         {
-            // Offline mode reads every record from the local database and leaves Items empty, so
-            // searching and paging work only on server data.
+            // Offline mode reads every record from the local database into Items, which the search
+            // filters.
             if (Preferences.Get("baglanti", "").ToString() == "Offline")
             {
                 ((ListView)listView).ItemsSource = null;
-                ((ListView)listView).ItemsSource = await _SqlConnection.GetPersonel();
+                Items = await _SqlConnection.GetPersonel();
+                ((ListView)listView).ItemsSource = Items;
             }
             else
             {

@@ -61,9 +61,9 @@ public partial class StokDepoListesi : ContentPage
                 writer.WritePropertyName("ilgili");
                 writer.WriteValue(Preferences.Get("KNO", "").ToString());
                 
-                // Sends the saved default warehouse, not the depokod passed to the constructor.
+                // The warehouse given, else the saved default warehouse.
                 writer.WritePropertyName("depokod");
-                writer.WriteValue(Preferences.Get("defaultdepokodu", "").ToString() ?? "");
+                writer.WriteValue(mdepokod != "" ? mdepokod : Preferences.Get("defaultdepokodu", "").ToString() ?? "");
                 
                 writer.WritePropertyName("firmakodu");
                 writer.WriteValue(Preferences.Get("lisans", "").ToString() );

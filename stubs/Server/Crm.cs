@@ -1,6 +1,7 @@
 // The CRM part of the stand-in: GET /crm/Potentials and /crm/Users answer the $select, $expand,
 // $orderby and $filter forms the app sends by really querying their tables; POST /crm/Potentials
-// adds an opportunity. Replies are { success, result }.
+// adds an opportunity. Replies are { success, result }; a query made for a user who is not an active
+// CRM user is refused (403, success false).
 using System.Text;
 using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
@@ -39,6 +40,9 @@ public static partial class WebServis
                 string alanlar = string.Join(", ", Secim(request.Query["$select"], tablo.Alanlar).Select(a => "t." + a + " AS " + a));
                 string sql = $"SELECT {alanlar} FROM {tablo.Tablo} t";
                 string filtre = request.Query["$filter"];
+                var kullanici = System.Text.RegularExpressions.Regex.Match(filtre ?? "", @"assigned_user_id/email1 eq '([^']*)'");
+                if (kullanici.Success && Convert.ToInt64(istek.Deger("SELECT COUNT(*) FROM crm_users WHERE email1 = $e AND status = 'Active'", "$e", kullanici.Groups[1].Value)) == 0)
+                    return Results.Json(new { success = false, error = "no access for this user" }, statusCode: 403);
                 if (!string.IsNullOrWhiteSpace(filtre))
                     sql += " WHERE " + new FiltreCevirici(filtre, tablo.Alanlar, parametreler).Cevir();
                 string sira = request.Query["$orderby"];

@@ -6,8 +6,6 @@ namespace DorvoZo.Server;
 
 public static partial class WebServis
 {
-    const string Bugun = "strftime('%d.%m.%Y','now','localtime')";
-
     /// <summary>dd.MM.yyyy text as yyyy-MM-dd, so that dates compare in SQL.</summary>
     static string Iso(string alan) => $"(substr({alan},7,4)||'-'||substr({alan},4,2)||'-'||substr({alan},1,2))";
 
@@ -132,8 +130,8 @@ public static partial class WebServis
         ["saveactivity"] = r =>
         {
             r.Calistir(@"INSERT INTO GORUSME (gorusno, kodu, tarih, gorusen, gorusulen, xprjkod, xfirsatadi, gorusdetay, islah, ekipno, durum, tekn, firmakodu)
-                VALUES ((SELECT COALESCE(MAX(CAST(gorusno AS INTEGER)), 1000) + 1 FROM GORUSME), $kodu, " + Bugun + @", $kno, $gorusulen, '', '', $detay, 'A', '', 'Open', '', $f)",
-                "$kodu", r["kodu"], "$kno", r["kno"], "$gorusulen", r["gorusulen"], "$detay", r["gorusdetay"], "$f", r.Firma);
+                VALUES ((SELECT COALESCE(MAX(CAST(gorusno AS INTEGER)), 1000) + 1 FROM GORUSME), $kodu, strftime('%Y-%m-%d','now','localtime'), $kno, $gorusulen, '', '', $detay, 'A', $ekipno, 'Open', '', $f)",
+                "$kodu", r["kodu"], "$ekipno", r["ekipno"], "$kno", r["kno"], "$gorusulen", r["gorusulen"], "$detay", r["gorusdetay"], "$f", r.Firma);
             return Metin("OK");
         },
 

@@ -121,8 +121,9 @@ INSERT INTO GOREV VALUES ('PRJ1', 'Keşif', '', '01.03.2026', '05.03.2026', 'Bit
   ('PRJ1', 'Kurulum', 'Üç kat', '06.03.2026', '30.04.2026', 'Sürüyor', 'P02', 40, 'DEMO');
 
 -- The CRM.
-CREATE TABLE crm_users (id TEXT, name TEXT, email1 TEXT);
-INSERT INTO crm_users VALUES ('19x1', 'Ali Veli', 'ali@demo.example'), ('19x2', 'Zeynep Demir', 'zeynep@demo.example');
+CREATE TABLE crm_users (id TEXT, name TEXT, email1 TEXT, status TEXT);
+INSERT INTO crm_users VALUES ('19x1', 'Ali Veli', 'ali@demo.example', 'Active'), ('19x2', 'Zeynep Demir', 'zeynep@demo.example', 'Active'),
+  ('19x3', 'Can Yılmaz', 'can@demo.example', 'Inactive');
 CREATE TABLE crm_potentials (id TEXT, name TEXT, assigned_user_id TEXT, product_id TEXT, description TEXT, stage_name TEXT, stage_number TEXT, sales_stage TEXT,
   createdtime TEXT, modifiedby TEXT, modifiedtime TEXT, expectedclosedate TEXT, amount TEXT, leadsource TEXT, cf_2005 TEXT, cf_2007 TEXT, cf_2021 TEXT, cf_2041 TEXT,
   cf_2047 TEXT, cf_2528 TEXT, cf_3012 TEXT, cf_4063 TEXT, cf_5049 TEXT);

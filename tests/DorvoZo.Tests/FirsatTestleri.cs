@@ -35,6 +35,7 @@ public class FirsatTestleri : UygulamaTesti
         Menu("Açık Fırsatlarım");
         Ara("txtAra");
         Assert.Equal(new[] { "Anadolu fotokopi", "Bursa toner" }, Satirlar.Select(s => s.Split(" | ")[0]));
+        Assert.StartsWith("Anadolu fotokopi | * | 36000 |", Satirlar[0]);
         Assert.Contains("Ayşe Kaya | ayse@anadolu.example | Fotokopi Makinası", Satirlar[0]);
     }
 
@@ -80,6 +81,16 @@ public class FirsatTestleri : UygulamaTesti
         Assert.Contains("Servise ulaşamadık", Ekran);
         Dokun("TAMAM");
         Assert.Empty(Satirlar);
+    }
+
+    [Fact]
+    public void CrmReddederseYetkiUyarisiGelir()
+    {
+        Preferences.Set("crmemail", "can@demo.example");
+        Menu("Açık Fırsatlarım");
+        Ara("txtAra");
+        Assert.Contains("yetki ayları nedeniyle", Ekran);
+        Dokun("TAMAM");
     }
 }
 

@@ -106,6 +106,12 @@ public class AktiviteTestleri : UygulamaTesti
         Yaz("txtgorusdetay", "Demo yapıldı");
         Dokun("Araç btnkaydet");
         Assert.Contains("==== Aktiviteler ====", Ekran);
-        Assert.Equal("Demo yapıldı", Sorgu("SELECT gorusdetay FROM GORUSME WHERE kodu = 'C002' AND gorusen = 'P01'"));
+        Assert.Equal("1", Sorgu("SELECT ekipno FROM GORUSME WHERE gorusdetay = 'Demo yapıldı'"));
+        // Pulled down, the team's list reloads from its first page.
+        Komut("refresh");
+        DorvoZo.Host.Telefon.Bekle(1.6);
+        Komut("show");
+        Assert.Equal(2, Satirlar.Count);
+        Assert.Contains("| C002 | Müşteri 02 Ltd | " + DateTime.Today.ToString("yyyy-MM-dd") + " | P01 | Demo yapıldı", Satirlar[0]);
     }
 }

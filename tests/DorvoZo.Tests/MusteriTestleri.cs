@@ -93,6 +93,24 @@ public class MusteriTestleri : UygulamaTesti
     }
 
     [Fact]
+    public void YeniKartAdaylardanAdaySecicidenMusteriOlur()
+    {
+        Menu("Aday Müşteriler");
+        Dokun("btnyeni");
+        Yaz("txtkodu", "P900");
+        Yaz("txtfirma", "Aday Deneme");
+        Dokun("Araç btnkaydet");
+        Menu("Cari Ekstre");
+        Odakla("txtkodu");
+        Dokun("btnyeni");
+        Yaz("txtkodu", "C200");
+        Yaz("txtfirma", "Seçiciden Deneme");
+        Dokun("Araç btnkaydet");
+        Assert.Equal("P", Sorgu("SELECT ckp FROM KART WHERE kodu = 'P900'"));
+        Assert.Equal("K", Sorgu("SELECT ckp FROM KART WHERE kodu = 'C200'"));
+    }
+
+    [Fact]
     public void BosZorunluAlanKaydiDurdururVeUyarir()
     {
         Menu("Müşteriler");

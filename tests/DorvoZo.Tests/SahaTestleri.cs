@@ -89,9 +89,14 @@ public class CevrimdisiPersonelTesti : UygulamaTesti
         {
             db.CreateTable<Personel>();
             db.InsertOrReplace(new Personel { pkodu = "L01", padi = "Yerel Kişi", email = "yerel@demo.example" });
+            db.InsertOrReplace(new Personel { pkodu = "L02", padi = "Saha Elemanı", gorev = "Servis" });
         }
         Menu("Personel Listesi");
         Assert.Equal("Personel Listesi Offline", Ekran.Split('\n')[0].Trim('=', ' '));
-        Assert.StartsWith("L01 | Yerel Kişi", Assert.Single(Satirlar));
+        Assert.Equal(2, Satirlar.Count);
+        Yaz("PersonelAra", "saha");
+        Assert.StartsWith("L02 | Saha Elemanı", Assert.Single(Satirlar));
+        Dokun("L02 |");
+        Assert.Contains("txtgorev: 'Servis'", Ekran);
     }
 }

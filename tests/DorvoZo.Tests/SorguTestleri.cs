@@ -146,8 +146,7 @@ public class SorguTestleri : UygulamaTesti
         Dokun("D02 |");
         Assert.Contains("txtdepokod: 'D02'", Ekran);
         Dokun("btnara");
-        Assert.Contains("==== Depo Bakiye", Ekran.Replace("Depo Bakiye", "Depo Bakiye"));
-        Assert.Equal(4, Satirlar.Count);
+        Assert.Equal("Stok Kodu : TON-01 | Depo : D02(Servis Aracı) | Bakiye : 3", Assert.Single(Satirlar));
     }
 
     [Fact]
@@ -160,6 +159,17 @@ public class SorguTestleri : UygulamaTesti
         Assert.Contains("txtbankakod: 'B02'", Ekran);
         Dokun("btnara");
         Assert.Contains("Döviz havale", Assert.Single(Satirlar));
+    }
+
+    [Fact]
+    public void BosIkinciSayfaYukluBankaSatirlariniGizlemez()
+    {
+        for (int i = 0; i < 47; i++)
+            Sorgu("INSERT INTO BANKAHAR (bkodu, kodu, tarih, aciklama, firmakodu) VALUES ('B01', 'C100', '2026-04-01', 'Ek', 'DEMO')");
+        Menu("Banka Hareketleri");
+        Dokun("btnara");
+        Assert.Equal(50, Satirlar.Count);
+        Assert.DoesNotContain("Kayıt bulunamadı", Ekran);
     }
 
     [Fact]

@@ -89,6 +89,7 @@ public class StokTestleri : UygulamaTesti
     {
         Preferences.Set("stokfiyat", "H");
         Menu("Stok Listesi");
+        Assert.Equal("TON-01 | Siyah Toner | Bakiye : 15 ADET", Satirlar[2]);
         Dokun("TON-01 |");
         Assert.DoesNotContain("txtgirfiyat", Ekran);
         Assert.DoesNotContain("txtsatfiyat", Ekran);
