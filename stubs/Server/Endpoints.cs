@@ -67,7 +67,8 @@ public static partial class WebServis
         ["bankmovements"] = r => Json(r.Satirlar(@"SELECT * FROM BANKAHAR WHERE firmakodu = $f AND ($bkodu = '' OR bkodu = $bkodu) AND ($kodu = '' OR kodu = $kodu)
             ORDER BY tarih, rowid LIMIT $limit OFFSET $offset", Birlestir(r.Sayfa, "$f", r.Firma, "$bkodu", r["bkodu"], "$kodu", r["kodu"]))),
 
-        ["gettickets"] = r => Json(r.Satirlar(@"SELECT * FROM WEB_TICKETS WHERE firmid = $firma AND status = $statu
+        // ESNSISTEM sees every company's tickets, as the app's own count of them does.
+        ["gettickets"] = r => Json(r.Satirlar(@"SELECT * FROM WEB_TICKETS WHERE ($firma = 'ESNSISTEM' OR firmid = $firma) AND status = $statu
             ORDER BY CAST(id AS INTEGER) LIMIT $limit OFFSET $offset", Birlestir(r.Sayfa, "$firma", r["firma"], "$statu", r["statu"]))),
 
         ["saveticket"] = r =>
@@ -78,9 +79,9 @@ public static partial class WebServis
                 r.Calistir(@"INSERT INTO WEB_TICKETS (id, xtdate, ttype, firmid, userid, tuser, phone, description, esndescription, status, xsdate, suser, email)
                     VALUES ((SELECT COALESCE(MAX(CAST(id AS INTEGER)), 0) + 1 FROM WEB_TICKETS), strftime('%Y-%m-%d','now','localtime'), $ttype, $firmid, $userid, $userid,
                     $phone, $description, $esn, $status, '', $suser, $email)", degerler);
-            else
-                r.Calistir(@"UPDATE WEB_TICKETS SET ttype = $ttype, userid = $userid, phone = $phone, email = $email, description = $description, suser = $suser,
-                    esndescription = $esn, status = $status WHERE id = $id AND firmid = $firmid", degerler);
+            else if (r.Calistir(@"UPDATE WEB_TICKETS SET ttype = $ttype, userid = $userid, phone = $phone, email = $email, description = $description, suser = $suser,
+                    esndescription = $esn, status = $status WHERE id = $id AND firmid = $firmid", degerler) == 0)
+                return Metin("KAYIT YOK");
             return Metin("OK");
         },
 

@@ -40,9 +40,9 @@ INSERT INTO GORUSME VALUES ('1001', 'C100', '2026-03-01', 'P01', 'Ayşe Kaya', '
   ('1004', 'C002', '2026-03-04', 'P02', '', '', '', 'Ziyaret planlandı', 'A', '2', 'Open', 'T03', 'DEMO');
 
 CREATE TABLE FIRSAT (firsatno TEXT, kodu TEXT, durum TEXT, tarih TEXT, firsatadi TEXT, sektortip TEXT, pazdurum TEXT, firsattip TEXT, teklifkonu TEXT, hazirlaya2 TEXT, gorusulen TEXT, aciklama TEXT, kno TEXT, firmakodu TEXT);
-INSERT INTO FIRSAT VALUES ('F1', 'C100', 'A', '2026-03-01', 'Yeni fotokopi', 'Sanayi', 'Sıcak', 'Satış', 'Makina', 'P01', 'Ayşe Kaya', 'Üç makina', 'P01', 'DEMO'),
-  ('F2', 'C101', 'K', '2026-03-02', 'Kağıt sözleşmesi', 'Ticaret', 'Ilık', 'Sözleşme', 'Kağıt', 'P01', 'Mehmet Ak', '', 'P01', 'DEMO'),
-  ('F3', 'C001', 'A', '2026-03-03', 'Servis paketi', 'Hizmet', 'Soğuk', 'Servis', 'Bakım', 'P02', '', '', 'P02', 'DEMO');
+INSERT INTO FIRSAT VALUES ('F1', 'C100', 'Takipte', '2026-03-01', 'Yeni fotokopi', 'Sanayi', 'Sıcak', 'Satış', 'Makina', 'P01', 'Ayşe Kaya', 'Üç makina', 'P01', 'DEMO'),
+  ('F2', 'C101', 'Kabul Edildi', '2026-03-02', 'Kağıt sözleşmesi', 'Ticaret', 'Ilık', 'Sözleşme', 'Kağıt', 'P01', 'Mehmet Ak', '', 'P01', 'DEMO'),
+  ('F3', 'C001', 'İptal Edildi', '2026-03-03', 'Servis paketi', 'Hizmet', 'Soğuk', 'Servis', 'Bakım', 'P02', '', '', 'P02', 'DEMO');
 
 CREATE TABLE NUMARATOR (kodu TEXT, sisno TEXT, afis TEXT, tarih TEXT, a4sb TEXT, a4r TEXT, a3sb TEXT, a3r TEXT, fire TEXT, toplam REAL, okuyan TEXT, firmakodu TEXT);
 INSERT INTO NUMARATOR VALUES ('C100', 'S-100', 'A1', '2026-01-31', '1000', '200', '0', '0', '5', 1200, 'P01', 'DEMO'),
@@ -103,12 +103,14 @@ INSERT INTO CIHAZ VALUES ('C100', 'S-100', 'A1', 'Canon', 'IR-2520', 'SN100', 'M
 
 CREATE TABLE BELGE (fisno TEXT, tur TEXT, kodu TEXT, tarih TEXT, evrakno TEXT, sevkyeri TEXT, sevktarihi TEXT, pkodu TEXT, aciklama TEXT, teklifkonu TEXT, dovkod TEXT, durum TEXT, firmakodu TEXT);
 INSERT INTO BELGE VALUES ('F001', 'F', 'C100', '10.01.2026', 'A-1', 'Merkez', '10.01.2026', 'P01', 'Makina satışı', '', 'L', '', 'DEMO'),
+  ('F002', 'F', 'C101', '20.01.2026', 'B-7', 'Konak', '20.01.2026', 'P01', 'Kağıt alımı', '', 'L', '', 'DEMO'),
   ('I001', 'I', 'C100', '05.03.2026', 'S-9', 'Ostim', '05.03.2026', 'P01', 'Toner sevki', '', 'L', '', 'DEMO'),
   ('Q001', 'T', 'C100', '01.03.2026', 'T-1', '', '', 'P01', '', 'Toner yıllık', 'L', 'Açık', 'DEMO'),
   ('Q002', 'T', 'C101', '02.03.2026', 'T-2', '', '', 'P02', 'İndirimli', 'Kağıt', 'L', 'Onaylandı', 'DEMO');
 
 CREATE TABLE KALEM (fisno TEXT, stokkod TEXT, cinsi TEXT, aciklama TEXT, miktar REAL, birim TEXT, fiyat REAL, kdv REAL, pcinsi TEXT, dovkur REAL, lotno TEXT, firmakodu TEXT);
 INSERT INTO KALEM VALUES ('F001', 'MAK-01', 'Fotokopi Makinası', '', 1, 'ADET', 10000, 20, 'L', 1, '', 'DEMO'),
+  ('F002', 'KAG-A4', 'A4 Kağıt', '', 25, 'PAKET', 100, 20, 'L', 1, '', 'DEMO'),
   ('I001', 'TON-01', 'Siyah Toner', 'Acil', 5, 'ADET', 650, 20, 'L', 1, 'L-22', 'DEMO'),
   ('I001', 'KAG-A4', 'A4 Kağıt', '', 10, 'PAKET', 120, 20, 'L', 1, '', 'DEMO'),
   ('Q001', 'TON-01', 'Siyah Toner', '', 12, 'ADET', 600, 20, 'L', 1, '', 'DEMO'),
@@ -128,10 +130,10 @@ CREATE TABLE crm_potentials (id TEXT, name TEXT, assigned_user_id TEXT, product_
   createdtime TEXT, modifiedby TEXT, modifiedtime TEXT, expectedclosedate TEXT, amount TEXT, leadsource TEXT, cf_2005 TEXT, cf_2007 TEXT, cf_2021 TEXT, cf_2041 TEXT,
   cf_2047 TEXT, cf_2528 TEXT, cf_3012 TEXT, cf_4063 TEXT, cf_5049 TEXT);
 INSERT INTO crm_potentials VALUES
-  ('13x1', 'Anadolu fotokopi', '19x1', '14x1', 'Üç makina', 'Teklif', '3', 'Teklif', '2026-03-01', '19x1', '2026-03-02', '2026-06-30', '36000', 'Web', 'Ankara', 'Sanayi', '2026-03-02', '', '19x1', '', '2026-03-01 - 2026-06-30', '1', ''),
-  ('13x2', 'Ege kağıt', '19x1', '14x2', '', 'Görüşme', '2', 'Görüşme', '2026-03-03', '19x1', '2026-03-03', '2026-05-01', '12000', 'Telefon', 'İzmir', 'Ticaret', '', '5b6bfb4e57462868dec10b8a468a5c06', '19x1', '', '', '0', ''),
-  ('13x3', 'Bursa toner', '19x1', '14x1', '', 'Kazanıldı', '5', 'Kazanıldı', '2026-02-01', '19x1', '2026-02-20', '2026-02-20', '8000', '', 'Bursa', 'Gıda', '', '', '19x1', '', '', '0', ''),
-  ('13x4', 'İstanbul servis', '19x2', '14x3', '', 'Teklif', '3', 'Teklif', '2026-03-05', '19x2', '2026-03-05', '2026-07-01', '5000', '', 'İstanbul', 'Hizmet', '', '', '19x2', '', '', '0', '');
+  ('13x1', 'Anadolu fotokopi', '19x1', '14x1', 'Üç makina', 'Takipte', '3', 'Takipte', '2026-03-01', '19x1', '2026-03-02', '2026-06-30', '36000', 'Web', 'Ankara', 'Sanayi', '2026-03-02', '', '19x1', '', '2026-03-01 - 2026-06-30', '1', ''),
+  ('13x2', 'Ege kağıt', '19x1', '14x2', '', 'İptal Edildi', '2', 'İptal Edildi', '2026-03-03', '19x1', '2026-03-03', '2026-05-01', '12000', 'Telefon', 'İzmir', 'Ticaret', '', '5b6bfb4e57462868dec10b8a468a5c06', '19x1', '', '', '0', ''),
+  ('13x3', 'Bursa toner', '19x1', '14x1', '', 'Kabul Edildi', '5', 'Kabul Edildi', '2026-02-01', '19x1', '2026-02-20', '2026-02-20', '8000', '', 'Bursa', 'Gıda', '', '', '19x1', '', '', '0', ''),
+  ('13x4', 'İstanbul servis', '19x2', '14x3', '', 'Takipte', '3', 'Takipte', '2026-03-05', '19x2', '2026-03-05', '2026-07-01', '5000', '', 'İstanbul', 'Hizmet', '', '', '19x2', '', '', '0', '');
 CREATE TABLE crm_products (potential_id TEXT, productname TEXT, qty TEXT, cf_promotionprice TEXT);
 INSERT INTO crm_products VALUES ('13x1', 'Fotokopi Makinası', '3', ''), ('13x2', 'A4 Kağıt', '100', ''), ('13x3', 'Siyah Toner', '10', ''), ('13x4', 'Bakım', '1', '');
 CREATE TABLE crm_contacts (potential_id TEXT, id TEXT, lastname TEXT, title TEXT, mobile TEXT, phone TEXT, email TEXT);

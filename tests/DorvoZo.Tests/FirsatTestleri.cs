@@ -9,7 +9,7 @@ public class FirsatTestleri : UygulamaTesti
         Assert.Equal(3, Satirlar.Count);
         Yaz("txtAra", "ege");
         Ara("txtAra");
-        Assert.StartsWith("C101 | K | Ege Kırtasiye", Assert.Single(Satirlar));
+        Assert.StartsWith("C101 | Kabul edildi | Ege Kırtasiye", Assert.Single(Satirlar));
         Dokun("C101 |");
         Assert.Contains("txtfirsatadi: 'Kağıt sözleşmesi'", Ekran);
         Geri();
@@ -46,7 +46,7 @@ public class FirsatTestleri : UygulamaTesti
         Yaz("txtAra", "sanayi");
         Ara("txtAra");
         Assert.StartsWith("Anadolu fotokopi", Assert.Single(Satirlar));
-        Yaz("txtAra", "kazan");
+        Yaz("txtAra", "kabul");
         Ara("txtAra");
         Assert.StartsWith("Bursa toner", Assert.Single(Satirlar));
         Yaz("txtAra", "");
