@@ -18,10 +18,10 @@ namespace DorvoZo.Converters
         {
             var colortext = (string)value;
 
-            if (colortext == null)
+            // Null or empty text has no last character and gets no colour.
+            if (string.IsNullOrEmpty(colortext))
                 return null;
 
-            // An empty string makes Substring throw ArgumentOutOfRangeException.
             if (colortext.Substring(colortext.Length - 1) == "0")
             {
                 return "#4285F4";

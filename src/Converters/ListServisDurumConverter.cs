@@ -21,12 +21,12 @@ namespace DorvoZo.Converters
 
             var converter = new ColorTypeConverter();
 
-            // A null value throws here, because ToString is called on it.
-            if (value.ToString() == "X")
+            // A null value gets the default colour.
+            if (value?.ToString() == "X")
             {
                 this.hexcode = "#0EAD69";
             }
-            else if (value.ToString() == "Y")
+            else if (value?.ToString() == "Y")
             {
                 this.hexcode = "#30638E";
             }

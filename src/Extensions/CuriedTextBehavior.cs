@@ -30,9 +30,8 @@ namespace DorvoZo.Extensions
             // Setting Text raises TextChanged again, so the handler runs once more on its own
             // output.
             entry.Text = int.TryParse(args.NewTextValue, out sonuc) && sonuc <= 999999 ? sonuc.ToString() : "";
-            // Restores the cursor to the old text length, so after "12" becomes "123" it sits at
-            // 2.
-            entry.CursorPosition = args.OldTextValue?.Length ?? 0;
+            // Puts the cursor at the end of the text, so after "12" becomes "123" it sits at 3.
+            entry.CursorPosition = entry.Text.Length;
 
         }
     }

@@ -20,14 +20,14 @@ namespace DorvoZo.Views
         private async void Okod_txtstarzkod2(object sender, FocusEventArgs e)
         {
             // Focus is released before navigating.
-            txtarzokod7.Unfocus();
+            txtstarzkod2.Unfocus();
             string Fmod = await OkodKontrol("STARZKOD2");
             // Fmod can still be null when the matched control's Text is null.
             await Navigation.PushAsync(new OzelkodListe("STARZKOD2", "txtstarzkod2", Fmod ?? "", this));
         }
         private async void Okod_txtstarzkod3(object sender, FocusEventArgs e)
         {
-            txtarzokod7.Unfocus();
+            txtstarzkod3.Unfocus();
             string Fmod = await OkodKontrol("STARZKOD3");
             await Navigation.PushAsync(new OzelkodListe("STARZKOD3", "txtstarzkod3", Fmod ?? "", this));
         }

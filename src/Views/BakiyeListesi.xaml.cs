@@ -137,7 +137,7 @@ public partial class BakiyeListesi : ContentPage
             List<ViewModels.BakiyeList> OZL = JsonConvert.DeserializeObject<List<ViewModels.BakiyeList>>(cikan);
             Items.AddRange(OZL);
 
-            if (OZL.Count == 0)
+            if (Items.Count == 0)
                 txtmesaj.IsVisible = true;
             else
                 txtmesaj.IsVisible = false;

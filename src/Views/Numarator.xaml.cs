@@ -177,7 +177,8 @@ public partial class Numarator : ContentPage
         }
         catch
         {
-           
+            // A counter that is not a number leaves no total, so the reading is not saved.
+            txttoplam.Text = "0";
         }
     }
 

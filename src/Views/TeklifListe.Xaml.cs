@@ -444,10 +444,8 @@ public partial class TeklifListe : ContentPage
                 genToplbl.SetBinding(Label.TextProperty, new Binding("gentop"));
                 Grid.SetColumn(genToplbl, 1);
                 genToplbl.FontAttributes = FontAttributes.Bold;
-                // The amount label's visibility follows "kodu", not "gentop". Its grid is already
-                // gated on "gentop" above, so the amount shows only when both gates let it
-                // through.
-                genToplbl.SetBinding(VisualElement.IsVisibleProperty, new Binding("kodu", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
+                // The amount label's visibility follows "gentop", like its grid above.
+                genToplbl.SetBinding(VisualElement.IsVisibleProperty, new Binding("gentop", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
                 genTopGrid.Children.Add(genToplbl);
 
                 Label dovkod = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };

@@ -31,6 +31,8 @@ public class KuralTestleri : UygulamaTesti
         Assert.Equal("Tamamlandı", Cevir(new ListDestekTalepConverter(), "3"));
         Assert.Equal("#a10028", Cevir(new ListDestekColorConverter(), "2"));
         Assert.Equal("#DB4437", Cevir(new ListNumericColorConverter(), "1002"));
+        Assert.Null(Cevir(new ListNumericColorConverter(), ""));
+        Assert.Equal(Color.FromArgb("#3A86FF"), Cevir(new ListServisDurumConverter(), null));
         Assert.Equal("#7FBA00", Cevir(new ListFirsatColorConverter(), "Kabul Edildi"));
         Assert.Equal("Devam Ediyor", Cevir(new ListFirsatTextConverter(), "Takipte"));
         Assert.Equal("Sonuçlandı", Cevir(new ListColorServisConverter(), "Z"));
@@ -59,8 +61,10 @@ public class KuralTestleri : UygulamaTesti
     {
         var alan = new Entry();
         alan.Behaviors.Add(new CuriedTextBehavior());
+        alan.Text = "12";
         alan.Text = "123";
         Assert.Equal("123", alan.Text);
+        Assert.Equal(3, alan.CursorPosition);
         alan.Text = "999999";
         Assert.Equal("999999", alan.Text);
         alan.Text = "1000000";

@@ -47,6 +47,12 @@ public class NumaratorTestleri : UygulamaTesti
         NumaratoruAc();
         Dokun("btnkaydet");
         Assert.Contains("Numaratör alanı girilmelidir", Ekran);
+        Dokun("Tamam");
+        Yaz("txta4sb", "2000");
+        Yaz("txta4r", "3,0,0");
+        Assert.Contains("txttoplam: '0'", Ekran);
+        Dokun("btnkaydet");
+        Assert.Contains("Numaratör alanı girilmelidir", Ekran);
         Assert.Equal(2L, Sorgu("SELECT COUNT(*) FROM NUMARATOR"));
     }
 
