@@ -3,13 +3,13 @@ using Newtonsoft.Json;
 
 namespace DorvoZo.Models;
 
-public partial class _TahakkukType : ObservableObject
+public partial class TahakkukType : ObservableObject
 {
     /// <summary>
     /// Generated properties are named Kontrol and TahakkukTypes.
     /// </summary>
     [ObservableProperty] public bool kontrol;
-    [ObservableProperty] public string _TahakkukTypes;
+    [ObservableProperty] public string tahakkukTypes;
 }
 
 /// <summary>

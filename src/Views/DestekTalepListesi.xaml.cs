@@ -13,7 +13,7 @@ public partial class DestekTalepListesi : ContentPage
 {
     ListView listview;
 
-    public List<getdesteklistesi> Items { get; set; }
+    public List<DestekTalepleri> Items { get; set; }
     public List<SqlListItems> SqlItems { get; set; }
     Ayarlar _Ayarlar = new Ayarlar();
 
@@ -33,7 +33,7 @@ public partial class DestekTalepListesi : ContentPage
         mstatu = statu;
         listview = MyListView;
 
-        Items = new List<getdesteklistesi>();
+        Items = new List<DestekTalepleri>();
         SqlItems = new List<SqlListItems>();
 
         YetkiKontrol();
@@ -64,7 +64,7 @@ public partial class DestekTalepListesi : ContentPage
 
     async void Handle_ItemTapped(object sender, ItemTappedEventArgs e)
     {
-        if(e.Item is getdesteklistesi itm)
+        if(e.Item is DestekTalepleri itm)
         {
             await Navigation.PushAsync(new DestekTalebi(itm.id,itm.xtdate,itm.ttype,itm.firmid,
                 itm.userid,itm.tuser,itm.phone,itm.description,itm.esndescription,itm.status,
@@ -118,7 +118,7 @@ public partial class DestekTalepListesi : ContentPage
             }
             string gonderilenlocation = sb.ToString();
             string sonuc = await _Connection.Conn(gonderilenlocation, "gettickets");
-            var mlist = JsonConvert.DeserializeObject<List<getdesteklistesi>>(sonuc);
+            var mlist = JsonConvert.DeserializeObject<List<DestekTalepleri>>(sonuc);
             Items.AddRange(mlist);
 
             if (Items.Count == 0)

@@ -60,7 +60,7 @@ public class KuralTestleri : UygulamaTesti
     public void SayiAlaniYalnizAltiHaneyeKadarTamSayiAlir()
     {
         var alan = new Entry();
-        alan.Behaviors.Add(new CuriedTextBehavior());
+        alan.Behaviors.Add(new NumericTextBehavior());
         alan.Text = "12";
         alan.Text = "123";
         Assert.Equal("123", alan.Text);

@@ -3,7 +3,7 @@ namespace DorvoZo.ViewModels;
 /// <summary>
 /// Support ticket row.
 /// </summary>
-public class getdesteklistesi
+public class DestekTalepleri
 {
     public string id { get; set; }
     public string xtdate { get; set; }

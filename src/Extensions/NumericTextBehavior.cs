@@ -1,5 +1,4 @@
 using System;
-using System.Security.Cryptography;
 
 namespace DorvoZo.Extensions
 {
@@ -7,7 +6,7 @@ namespace DorvoZo.Extensions
     /// Keeps an Entry to whole numbers no greater than 999999; anything else typed clears the
     /// field, while an empty or whitespace-only value is left as entered.
     /// </summary>
-    public class CuriedTextBehavior : Behavior<Entry>
+    public class NumericTextBehavior : Behavior<Entry>
     {
         protected override void OnAttachedTo(Entry entry)
         {
