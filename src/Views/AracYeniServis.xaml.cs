@@ -21,27 +21,27 @@ namespace DorvoZo.Views
         {
             // Focus is released before navigating.
             txtstarzkod2.Unfocus();
-            string Fmod = await OkodKontrol("STARZKOD2");
-            // Fmod can still be null when the matched control's Text is null.
-            await Navigation.PushAsync(new OzelkodListe("STARZKOD2", "txtstarzkod2", Fmod ?? "", this));
+            string ustkod = await OkodKontrol("STARZKOD2");
+            // ustkod can still be null when the matched control's Text is null.
+            await Navigation.PushAsync(new OzelkodListe("STARZKOD2", "txtstarzkod2", ustkod ?? "", this));
         }
         private async void Okod_txtstarzkod3(object sender, FocusEventArgs e)
         {
             txtstarzkod3.Unfocus();
-            string Fmod = await OkodKontrol("STARZKOD3");
-            await Navigation.PushAsync(new OzelkodListe("STARZKOD3", "txtstarzkod3", Fmod ?? "", this));
+            string ustkod = await OkodKontrol("STARZKOD3");
+            await Navigation.PushAsync(new OzelkodListe("STARZKOD3", "txtstarzkod3", ustkod ?? "", this));
         }
         private async void Okod_txtarzkod(object sender, FocusEventArgs e)
         {
             txtarzkod.Unfocus();
-            string Fmod = await OkodKontrol("ARZKOD");
-            await Navigation.PushAsync(new OzelkodListe("ARZKOD", "txtarzkod", Fmod ?? "", this));
+            string ustkod = await OkodKontrol("ARZKOD");
+            await Navigation.PushAsync(new OzelkodListe("ARZKOD", "txtarzkod", ustkod ?? "", this));
         }
         private async void Okod_txtarzkod2(object sender, FocusEventArgs e)
         {
             txtarzkod2.Unfocus();
-            string Fmod = await OkodKontrol("ARZKOD2");
-            await Navigation.PushAsync(new OzelkodListe("ARZKOD2", "txtarzkod2", Fmod ?? "", this));
+            string ustkod = await OkodKontrol("ARZKOD2");
+            await Navigation.PushAsync(new OzelkodListe("ARZKOD2", "txtarzkod2", ustkod ?? "", this));
         }
 
         #endregion
@@ -56,12 +56,12 @@ namespace DorvoZo.Views
         /// Returns the current text of the field that the given code depends on, or an empty string
         /// when there is none or the lookup fails. The caller uses it to filter the picker.
         /// </summary>
-        public async Task<string> OkodKontrol(string falan)
+        public async Task<string> OkodKontrol(string kod)
         {
             try
             {
-                string EntryName = await _Ayarlar.GetUstokod(falan, "ServiceDetails.aspx");
-                string Text_ = "";
+                string EntryName = await _Ayarlar.GetUstokod(kod, "ServiceDetails.aspx");
+                string deger = "";
 
                 if (!string.IsNullOrEmpty(EntryName))
                 {
@@ -70,18 +70,18 @@ namespace DorvoZo.Views
                     Entry entry = (Entry)FindByName(EntryName);
                     if (entry != null)
                     {
-                        Text_ = entry.Text;
+                        deger = entry.Text;
                     }
                     // An Editor with the "edt" prefix is checked after the Entry. If both exist,
                     // the Editor's text wins.
                     Editor editor = (Editor)FindByName(EntryName.Replace("txt", "edt"));
                     if (editor != null)
                     {
-                        Text_ = editor.Text;
+                        deger = editor.Text;
                     }
                 }
 
-                return Text_;
+                return deger;
             }
             catch (Exception)
             {

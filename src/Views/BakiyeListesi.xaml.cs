@@ -134,8 +134,8 @@ public partial class BakiyeListesi : ContentPage
             }
 
             var cikan = await _Connection.Conn(sb.ToString(), "balancelist");
-            List<ViewModels.BakiyeList> OZL = JsonConvert.DeserializeObject<List<ViewModels.BakiyeList>>(cikan);
-            Items.AddRange(OZL);
+            List<ViewModels.BakiyeList> bakiyeler = JsonConvert.DeserializeObject<List<ViewModels.BakiyeList>>(cikan);
+            Items.AddRange(bakiyeler);
 
             if (Items.Count == 0)
                 txtmesaj.IsVisible = true;

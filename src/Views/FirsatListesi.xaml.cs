@@ -24,7 +24,7 @@ public partial class FirsatListesi : ContentPage
         bas = 1;
         son = 50;
         mKodu = kodu; mKodu = string.IsNullOrEmpty(mKodu) ? "" : mKodu;
-        MyListView.ItemTemplate = new DataTemplate(new sd { parentValues = new object[] { this } }.LoadDataTemplate);
+        MyListView.ItemTemplate = new DataTemplate(new FirsatKartSablonu { parentValues = new object[] { this } }.LoadDataTemplate);
         btnyeni.IsVisible = false;
         if (Preferences.Get("yenifirsat", "").ToString().Equals("E"))
         { btnyeni.IsVisible = true; }
@@ -206,8 +206,8 @@ public partial class FirsatListesi : ContentPage
         }
         string expand = "potentialsproduct_id($select=qty,productname,cf_promotionprice),potentialscontactsid($select=id,lastname,title,mobile,phone,email)";
         string select = "id,name,product_id,description,stage_name,stage_number,sales_stage,CreatedTime,expectedclosedate,amount,cf_2021,cf_3012,modifiedby,modifiedtime,leadsource,cf_2047,cf_4063,cf_5049,cf_2528";
-        Potentials controlarray = await firsatservice.GetItems<Potentials>($"Potentials?$select={select}&$expand={expand}&$orderby=id", filtre);
-        // Refresh runs after the fetch, so its result does not change controlarray here.
+        Potentials firsatlar = await firsatservice.GetItems<Potentials>($"Potentials?$select={select}&$expand={expand}&$orderby=id", filtre);
+        // Refresh runs after the fetch, so its result does not change firsatlar here.
         await firsatservice.RefreshDataAsync();
         // The rows of the last search go first, so a failed search shows none of them.
         var viewModel = this.BindingContext as FirsatListesiPageViewModel;
@@ -215,12 +215,12 @@ public partial class FirsatListesi : ContentPage
         Items.Clear();
         // A null result means the service could not be reached; a non-null result with success
         // false is reported separately as a permission problem.
-        if (controlarray == null)
+        if (firsatlar == null)
         {
             await Application.Current.MainPage.DisplayAlert("Bilgi!", "Servise ulaşamadık. Lütfen daha sonra tekrar deneyiniz..", "TAMAM");
             return;
         }
-        if (controlarray.success == false)
+        if (firsatlar.success == false)
         {
             await Application.Current.MainPage.DisplayAlert("Bilgi!", "Site üzerindeki yetki ayları nedeniyle firsat listeniz şu an yenilenemiyor. Lütfen site yöneticiniz ile görüşünüz.", "TAMAM");
             return;
@@ -228,7 +228,7 @@ public partial class FirsatListesi : ContentPage
         // Null fields become empty strings so the list cells and the lower-casing in
         // Firsat_TextChanged never see null; only the first product and first contact of each
         // opportunity are shown.
-        var liste = controlarray.result.Select(x => new FirsatLists
+        var liste = firsatlar.result.Select(x => new FirsatLists
         {
             firsatid = x.id == null ? "" : x.id,
             assigned_user_id = SpecialConstants.UserArray.FirstOrDefault(a => a.id == x.assigned_user_id)?.name ?? "",
@@ -325,7 +325,7 @@ public partial class FirsatListesi : ContentPage
             viewModel.Items.Add(item);
     }
 
-        private sealed partial class sd {
+        private sealed partial class FirsatKartSablonu {
             internal object[] parentValues;
             internal object LoadDataTemplate() {
                 Border cardBorder = new Border();

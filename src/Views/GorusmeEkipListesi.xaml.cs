@@ -160,8 +160,8 @@ namespace DorvoZo.Views
         {
             try
             {
-                StringBuilder camlist = new StringBuilder();
-                using (JsonWriter writer = new JsonTextWriter(new StringWriter(camlist)))
+                StringBuilder sb = new StringBuilder();
+                using (JsonWriter writer = new JsonTextWriter(new StringWriter(sb)))
                 {
                     writer.Formatting = Newtonsoft.Json.Formatting.Indented;
 
@@ -177,7 +177,7 @@ namespace DorvoZo.Views
 
                 // A failed call or bad JSON is only logged, and whatever was already in Items
                 // stays on screen.
-                List<ViewModels.Ekip> list = JsonConvert.DeserializeObject<List<ViewModels.Ekip>>(await _Connection.Conn(camlist.ToString(), "activitygroups"));
+                List<ViewModels.Ekip> list = JsonConvert.DeserializeObject<List<ViewModels.Ekip>>(await _Connection.Conn(sb.ToString(), "activitygroups"));
                 foreach (var item in list)
                 {
 

@@ -509,7 +509,7 @@ public partial class IrsaliyeDetay : ContentPage
         };
         MyListView.SetBinding(ListView.ItemsSourceProperty, new Binding("Items"));
 
-        var stack1 = new StackLayout
+        var anaPanel = new StackLayout
         {
             Margin = new Thickness(5),
             Children =
@@ -529,14 +529,14 @@ public partial class IrsaliyeDetay : ContentPage
             }
         };
 
-        var scrllv = new ScrollView
+        var kaydirma = new ScrollView
         {
-            Content = stack1
+            Content = anaPanel
         };
 
         MyListView.ItemTemplate = KalemTemplate();
 
-        this.Content = scrllv;
+        this.Content = kaydirma;
     }
 
         /// <summary>

@@ -298,22 +298,22 @@ public partial class TeklifListe : ContentPage
                 // Grid.Add without a column puts the icon in column 0, the fixed 20-unit icon
                 // column used by every line below.
                 fisNoGrid.Add(fisnoIcon);
-                Label label = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
-                label.SetBinding(Label.TextProperty, new Binding("fisno"));
-                Grid.SetColumn(label, 1);
-                fisNoGrid.Children.Add(label);
+                Label fisno = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
+                fisno.SetBinding(Label.TextProperty, new Binding("fisno"));
+                Grid.SetColumn(fisno, 1);
+                fisNoGrid.Children.Add(fisno);
                 // This label is created here but only bound and styled below, once its badge
                 // border exists.
-                Label label2 = new Label();
+                Label durum = new Label();
 
                 // Aligned to the end of its column, so the status badge sits at the right edge
                 // instead of stretching.
                 Border border = new Border() { HorizontalOptions = LayoutOptions.End, Margin = new(0, 0, 5, 0), Style = (Style)FindStaticResource("BorderStyle"), Padding = new(1) };
                 Grid.SetColumn(border, 2);
                 border.SetDynamicResource(VisualElement.BackgroundColorProperty, "Primary");
-                label2.SetBinding(Label.TextProperty, new Binding("durum"));
-                label2.Style = (Style)FindStaticResource("ListLabelStyle");
-                border.Content = label2;
+                durum.SetBinding(Label.TextProperty, new Binding("durum"));
+                durum.Style = (Style)FindStaticResource("ListLabelStyle");
+                border.Content = durum;
                 fisNoGrid.Children.Add(border);
                 stackLayout.Add(fisNoGrid);
 
@@ -359,28 +359,28 @@ public partial class TeklifListe : ContentPage
                 tarihGrid.SetBinding(VisualElement.IsVisibleProperty, new Binding("tarih", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
                 Label tarihSaatIcon = new Label() { Text="\uEBCC", HorizontalOptions=LayoutOptions.CenterAndExpand, VerticalOptions=LayoutOptions.CenterAndExpand, FontFamily="MaterialIcons", Style = (Style)FindStaticResource("LabelKalemStyle") };
                 tarihGrid.Add(tarihSaatIcon);
-                Label label3 = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
-                label3.SetBinding(Label.TextProperty, new Binding("tarih"));
-                Grid.SetColumn(label3, 1);
-                tarihGrid.Children.Add(label3);
+                Label tarih = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
+                tarih.SetBinding(Label.TextProperty, new Binding("tarih"));
+                Grid.SetColumn(tarih, 1);
+                tarihGrid.Children.Add(tarih);
                 stackLayout.Add(tarihGrid);
 
-                Grid hazilayanGrid = new Grid() { ColumnDefinitions =
+                Grid hazirlayanGrid = new Grid() { ColumnDefinitions =
                 {
                     new (20),
                     new (GridLength.Star)
                 }
                 };
-                hazilayanGrid.SetBinding(VisualElement.IsVisibleProperty, new Binding("hazirlayan", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
+                hazirlayanGrid.SetBinding(VisualElement.IsVisibleProperty, new Binding("hazirlayan", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
                 // The icon is top-aligned here, unlike the centered icons, so it stays on the
                 // first line if the text wraps.
                 Label hazirlayanIcon = new Label() { Text="\uE0D0", HorizontalOptions=LayoutOptions.CenterAndExpand, VerticalOptions=LayoutOptions.Start, FontFamily="MaterialIcons", Style = (Style)FindStaticResource("LabelKalemStyle") };
-                hazilayanGrid.Add(hazirlayanIcon);
+                hazirlayanGrid.Add(hazirlayanIcon);
                 Label hazirlayan = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
                 hazirlayan.SetBinding(Label.TextProperty, new Binding("hazirlayan"));
                 Grid.SetColumn(hazirlayan, 1);
-                hazilayanGrid.Children.Add(hazirlayan);
-                stackLayout.Add(hazilayanGrid);
+                hazirlayanGrid.Children.Add(hazirlayan);
+                stackLayout.Add(hazirlayanGrid);
 
                 Grid evrakNoGrid = new Grid() { ColumnDefinitions =
                 {
@@ -440,13 +440,13 @@ public partial class TeklifListe : ContentPage
                 Label genTopIcon = new Label() { Text="\uE57D", HorizontalOptions=LayoutOptions.CenterAndExpand, VerticalOptions=LayoutOptions.CenterAndExpand, FontFamily="MaterialIcons", Style = (Style)FindStaticResource("LabelKalemStyle") };
                 genTopGrid.Add(genTopIcon);
 
-                Label genToplbl = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
-                genToplbl.SetBinding(Label.TextProperty, new Binding("gentop"));
-                Grid.SetColumn(genToplbl, 1);
-                genToplbl.FontAttributes = FontAttributes.Bold;
+                Label genTop = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
+                genTop.SetBinding(Label.TextProperty, new Binding("gentop"));
+                Grid.SetColumn(genTop, 1);
+                genTop.FontAttributes = FontAttributes.Bold;
                 // The amount label's visibility follows "gentop", like its grid above.
-                genToplbl.SetBinding(VisualElement.IsVisibleProperty, new Binding("gentop", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
-                genTopGrid.Children.Add(genToplbl);
+                genTop.SetBinding(VisualElement.IsVisibleProperty, new Binding("gentop", converter: (IValueConverter)FindStaticResource("NullConverterKey")));
+                genTopGrid.Children.Add(genTop);
 
                 Label dovkod = new Label() { Style = (Style)FindStaticResource("LabelKalemStyle") };
                 // The currency code is shown through the "ParaConverterKey" converter rather than
