@@ -116,8 +116,7 @@ public partial class DestekTalepListesi : ContentPage
                     writer.WriteEndObject();
                 }
             }
-            string gonderilenlocation = sb.ToString();
-            string sonuc = await _Connection.Conn(gonderilenlocation, "gettickets");
+            string sonuc = await _Connection.Conn(sb.ToString(), "gettickets");
             var mlist = JsonConvert.DeserializeObject<List<DestekTalepleri>>(sonuc);
             Items.AddRange(mlist);
 
@@ -197,8 +196,7 @@ public partial class DestekTalepListesi : ContentPage
                 sqlcumle = "SELECT STATUS AS alan,COUNT(*) AS sayi FROM WEB_TICKETS WHERE FIRMID='" + Preferences.Get("lisans", "").ToString().Replace("'", "''") + "' GROUP BY STATUS ORDER BY STATUS ASC";
             }
 
-            var gelen_sqlSonuc = await _Ayarlar.GetSqlListItems(null, sqlcumle);
-            SqlItems = gelen_sqlSonuc;
+            SqlItems = await _Ayarlar.GetSqlListItems(null, sqlcumle);
 
             BindableLayout.SetItemsSource(txtkayitlar, SqlItems);
         }

@@ -121,11 +121,10 @@ public partial class IrsaliyeDetay : ContentPage
     private void InitializeComponent()
     {
         var paraConverter = new ParaConverter();
-        var vcButton = new VisibleConverter();
         this.Resources = new ResourceDictionary
         {
             { "ParaConverterKey", paraConverter },
-            { "VisibleConverterKey", vcButton }
+            { "VisibleConverterKey", new VisibleConverter() }
         };
 
         object FindResource(string key) =>
